@@ -1,0 +1,179 @@
+namespace Alririo.Empowering.eDataSecurity.Plugin
+{
+    using System;
+    using System.Text;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    internal sealed class IniFile
+    {
+        /// <summary>
+        /// Shown as caption text when a value cannot be read, so a missing entry is visible instead
+        /// of blank.
+        /// </summary>
+        private static readonly string DefaultINIErrMsg = "NO INI";
+        /// <summary>
+        /// Carries the last visited control out of a nested panel walk so the parent resumes tab
+        /// order after that panel.
+        /// </summary>
+        private static volatile Control m_TempCtl;
+        private string _Path = string.Empty;
+
+        private IniFile()
+        {
+        }
+
+        public IniFile(string FilePath)
+        {
+            this._Path = FilePath;
+        }
+
+        public void WriteValue(string Section, string Key, string Value)
+        {
+            try
+            {
+                WritePrivateProfileString(Section, Key, Value, this._Path);
+            }
+            catch
+            {
+            }
+        }
+
+        public string ReadValue(string Section, string Key)
+        {
+            try
+            {
+                StringBuilder builder = new StringBuilder(4096);
+                // Reads from the language file handled by the native helper, not from the path
+                // given to the constructor.
+                HT_ReadLangINIFileWS(Section, Key, 4096, builder);
+                return builder.ToString();
+            }
+            catch
+            {
+                return "";
+            }
+        }
+
+        public static string get_INIValue(string Section, string Key)
+        {
+            try
+            {
+                string RetValue = "";
+                get_INIValueForFormUsed(Section, Key, ref RetValue);
+                return RetValue;
+            }
+            catch
+            {
+                // Only an exception lands here; an empty lookup still returns the marker via
+                // get_INIValueForFormUsed.
+                return DefaultINIErrMsg;
+            }
+        }
+
+        /// <summary>
+        /// Tries the current language first, then the language-0 lookup; false means both came back
+        /// empty or whitespace.
+        /// </summary>
+        private static bool get_INIValueForFormUsed(string Section, string Key, ref string RetValue)
+        {
+            // 0xc00 is 3072 characters, the buffer size handed to both native reads.
+            int ValueLength = 0xc00;
+            StringBuilder builder = new StringBuilder(ValueLength);
+            HT_ReadLangINIFileWS(Section, Key, ValueLength, builder);
+            string str1= Convert.ToString(builder);
+            if (str1 == "")
+            {
+                StringBuilder builder2 = new StringBuilder(0xc00);
+                HT_ReadLangINIFileEXWS(0, Section, Key, ValueLength, builder2);
+
+                if (builder2 == null || builder2.ToString().Trim() == "")
+                {
+                    RetValue = DefaultINIErrMsg;
+                    return false;
+                }
+
+                str1 = builder2.ToString();
+            }
+            RetValue = str1;
+            return true;
+        }
+
+        [DllImport("kernel32", EntryPoint="WritePrivateProfileString")]
+        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        [DllImport("sysenv.dll", CharSet=CharSet.Unicode, EntryPoint="HT_ReadLangINIFileWS")]
+        private static extern void HT_ReadLangINIFileWS(string Section, string Key, int ulValueLength, StringBuilder chValue);
+        [DllImport("sysenv.dll", CharSet=CharSet.Unicode, EntryPoint="HT_ReadLangINIFileEXWS")]
+        private static extern void HT_ReadLangINIFileEXWS(uint language, string Section, string Key, int ValueLength, StringBuilder chValue);
+
+        public static void LoadFormUI(Control frm)
+        {
+            try
+            {
+                bool INIReadFailed = false;
+                // The flag gathers failures across the whole tree so the error is shown once, not
+                // per control.
+                RecursionLanguage(frm, ref INIReadFailed);
+
+                if (INIReadFailed == true)         
+                    PluginException.ShowINIError();               
+            }            
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Walks child controls in tab order, captioning supported types from the file using Tag as
+        /// section and Name as key.
+        /// </summary>
+        private static bool RecursionLanguage(Control _ctl, ref bool INIReadFailed)
+        {
+            Control ctl = _ctl;            
+            Control nextControl = _ctl;
+            // Runs one GetNextControl step per direct child, so the count bounds the walk while
+            // nested panels are handled by recursion.
+            for (int i = 0; i < ctl.Controls.Count; i++)
+            {
+                nextControl = ctl.GetNextControl(nextControl, true);
+                string str = nextControl.GetType().ToString();
+                // The type is matched by exact name, so subclasses of Panel are not descended
+                // into.
+                if (str == "System.Windows.Forms.Panel")
+                {
+                    if (RecursionLanguage(nextControl, ref INIReadFailed) == false)
+                    {                                                
+                        return false;
+                    }
+                    // Resumes after the nested panel's last control so its children are not
+                    // visited again at this level.
+                    nextControl = m_TempCtl;
+                }
+                else if (((((((((((str == "Alririo.Empowering.Windows.Forms.Button") || (str == "Alririo.Empowering.Windows.Forms.Label"))
+                    || (str == "Alririo.Empowering.Windows.Forms.RadioButton")) || (str == "System.Windows.Forms.ColumnHeader"))
+                    || (str == "System.Windows.Forms.Button")) || (str == "System.Windows.Forms.Label"))
+                    || (str == "System.Windows.Forms.RadioButton"))||(str=="System.Windows.Forms.LinkLabel"))||(str == "System.Windows.Forms.CheckBox")) || str.StartsWith("Alririo.Empowering.eDataSecurity.Plugin")))
+                {
+                    // Controls named with the cntl prefix keep their designer text.
+                    if (nextControl.Name.ToString().StartsWith("cntl") == false)
+                    {
+                        if ((((nextControl.Tag != null) && (nextControl.Name.ToString().Trim() != "")) && (nextControl.Tag.ToString().Trim() != "")))
+                        {
+                            string str3 = "";
+                            bool INIPFileNotExist = false;
+                            INIPFileNotExist = get_INIValueForFormUsed(nextControl.Tag.ToString(), nextControl.Name.ToString(), ref str3);                            
+                            // Text is set even on failure, so the control then shows the NO INI
+                            // marker.
+                            nextControl.Text = str3;                            
+                            if (INIPFileNotExist == false)
+                                INIReadFailed = true;
+                        }
+                    }
+                }
+                
+            }
+            m_TempCtl = nextControl;
+            return true;
+        }
+    }
+}
