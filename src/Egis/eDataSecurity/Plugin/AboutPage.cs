@@ -6,9 +6,7 @@ namespace Egis.eDataSecurity.Plugin
     using System.Diagnostics;
 
     using Framework.PluginInterface;
-    using Framework.Utility;
     using EDS.Windows.Forms;
-    using EDS.Windows.Forms.Win32Api;
     using Message = eDataSecurity.Plugin.eDSMsg;
 
     public partial class AboutPage : BasePage

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using EDS.Utils;
 using EDS.Windows.Forms;
 
 
 namespace Egis.eDataSecurity.Plugin
 {
-    public partial class OptionPackCompletePanel : _Framework.Plugin.BasePage
+    public partial class OptionPackCompletePanel : BasePage
     {
         private OptionPack op;
 

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Specialized;
 using EDS.Windows.Forms;
-using EDS.CommonLib;
 using Framework.UIComponent;
 using Font = System.Drawing.Font;
 using IWin32Window = System.Windows.Forms.IWin32Window;
-using DALNOVEX.CommonLib;
 
 
 namespace Egis.eDataSecurity.Plugin

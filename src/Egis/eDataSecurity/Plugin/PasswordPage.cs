@@ -261,7 +261,7 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         private Bitmap GetBitmapBySeries(Bitmap v25Imag, Bitmap v30AspireImag, Bitmap v30TravelmateImag)
         {
-            if (Framework.PluginInterface.ETFModel.GetSeries == Framework.PluginInterface.ETFModel.Series.v25)
+            if (ETFModel.GetSeries == IETFModel.Series.v25)
             { return v25Imag; }
 
             if (AlririoModel.CurrentSeries == AlririoModel.Series.Aspire)

@@ -29,7 +29,7 @@ namespace Egis.eDataSecurity.Plugin
                     AppDNDCursor = System.Windows.Forms.Cursors.Hand;
                 }
 
-                if (AlririoModel.CurrentSeries == AlririoModel.Series.Travelmate)
+                if (AlririoModel.CurrentSeries == AlririoModel.Series.TravelMate)
                 {
                     AppFormTextImage = EDS.Windows.Forms.Properties.Resources.AppFormTextImage;
                 }
@@ -102,7 +102,7 @@ namespace Egis.eDataSecurity.Plugin
         public readonly Alririo.Empowering.Windows.Forms.AlphaImageList AppHoverImage
             = new Alririo.Empowering.Windows.Forms.AlphaImageList();
 
-        public readonly int ID = eDSPlugin.ObserverEvent.PluginID;
+        public readonly int ID = eDSMsg.PluginID;
 
         public readonly String AppName = "Contoso eDataSecurity Management";
 

@@ -160,13 +160,13 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         private Bitmap GetBitmapBySeries(Bitmap v25Imag, Bitmap v30AspireImag, Bitmap v30TravelmateImag)
         {
-            if (ETFModel.GetSeries == ETFModel.Series.eDataSecurity_V25)
+            if (ETFModel.GetSeries == IETFModel.Series.v25)
             {
                 return v25Imag;
             }
             else
             {
-                if (EDS.Windows.Forms.AlririoModel.CurrentSeries == EDS.Windows.Forms.AlririoModel.Series.eDataSecurity_Aspire_V30)
+                if (AlririoModel.CurrentSeries == AlririoModel.Series.Aspire)
                     return v30AspireImag;
                 else
                     return v30TravelmateImag;

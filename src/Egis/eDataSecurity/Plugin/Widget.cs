@@ -31,7 +31,7 @@ namespace Egis.eDataSecurity.Plugin
             {
                 return false;
             } 
-            if (!ApFinder.IsRunning(ApFinder.AP.LOADER))
+            if (!ApFinder.IsLoaderRunning())
             {
                 return false;
             }
@@ -129,7 +129,7 @@ namespace Egis.eDataSecurity.Plugin
 
         public override bool Observer(Message Msg)
         {
-            if (eDSPlugin.ObserverEvent.EqualsMsg(Msg, eDSPlugin.ObserverEvent.PSD_Change))
+            if (eDSMsg.EqualsMsg(Msg, eDSMsg.PSD_Change))
             {
                 this.PSDInfoEvent(null, null);
             }

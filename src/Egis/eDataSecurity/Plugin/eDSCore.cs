@@ -4,7 +4,6 @@ namespace Egis.eDataSecurity.Plugin
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Framework.Utility;
     using Framework.UIComponent;
     using Framework.PluginInterface;
     using EDS.Windows.Forms;
@@ -67,13 +66,13 @@ namespace Egis.eDataSecurity.Plugin
                 // setup before monitoring starts.
                 if (!SysEnv.IsFirstRun() && !SysEnv.IsKeyStoreExist())
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.StatusEnum.SECURITY_TOKEN_CORRUPTION, 10015);
+                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REINATALL, 10015);
                     return false;
                 }
 
                 if (PSD == null)
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.StatusEnum.GENERAL_ERROR, 10015);
+                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.RESTART, 10015);
                     return false;
                 }
 
@@ -81,7 +80,7 @@ namespace Egis.eDataSecurity.Plugin
                 // new delegate for the same method to stop it.
                 if (false == PSD.StartMonitor(new EventHandler(PSDChanged)))
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.StatusEnum.GENERAL_ERROR, 10015);
+                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.RESTART, 10015);
                     return false;
                 }
 

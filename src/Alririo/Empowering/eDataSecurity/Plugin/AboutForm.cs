@@ -10,10 +10,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics;
-using ADAdmin_Plugin;
-using Alririo.Empowering.Framework.ManagingPlatform;
 using Alririo.Empowering.Windows.Forms;
 using Button = Alririo.Empowering.Windows.Forms.Button;
+using Label = Alririo.Empowering.Windows.Forms.Label;
+using PictureBox = Alririo.Empowering.Windows.Forms.PictureBox;
 namespace Alririo.Empowering.eDataSecurity.Plugin
 {
     /// <summary>

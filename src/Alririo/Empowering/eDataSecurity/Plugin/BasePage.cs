@@ -7,7 +7,6 @@ using Alririo.Empowering.Windows.Forms;
 
 
 using Alririo.Empowering.Framework.Interface;
-using Alririo.Empowering.Framework.AppCommon;
 
 namespace Alririo.Empowering.eDataSecurity.Plugin
 {

@@ -8,7 +8,6 @@ using System;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
-using Alririo.Empowering.Framework.AppCommon;
 using Alririo.Empowering.Framework.Interface;
 
 namespace Alririo.Empowering.eDataSecurity.Plugin

@@ -19,7 +19,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         private static volatile Control m_TempCtl;
         private string _Path = string.Empty;
 
-        private IniFile()
+        public IniFile()
         {
         }
 
@@ -39,7 +39,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
         }
 
-        public string ReadValue(string Section, string Key)
+        public string IniReadValue(string Section, string Key)
         {
             try
             {
@@ -99,6 +99,14 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             return true;
         }
 
+        /// <summary>
+        /// INI values are single lines: a written \n stands for a line break.
+        /// </summary>
+        public static void ParseINI(ref string Text)
+        {
+            Text = Text.Replace("\\n", Environment.NewLine);
+        }
+
         [DllImport("kernel32", EntryPoint="WritePrivateProfileString")]
         private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
         [DllImport("sysenv.dll", CharSet=CharSet.Unicode, EntryPoint="HT_ReadLangINIFileWS")]
@@ -152,7 +160,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 else if (((((((((((str == "Alririo.Empowering.Windows.Forms.Button") || (str == "Alririo.Empowering.Windows.Forms.Label"))
                     || (str == "Alririo.Empowering.Windows.Forms.RadioButton")) || (str == "System.Windows.Forms.ColumnHeader"))
                     || (str == "System.Windows.Forms.Button")) || (str == "System.Windows.Forms.Label"))
-                    || (str == "System.Windows.Forms.RadioButton"))||(str=="System.Windows.Forms.LinkLabel"))||(str == "System.Windows.Forms.CheckBox")) || str.StartsWith("Alririo.Empowering.eDataSecurity.Plugin")))
+                    || (str == "System.Windows.Forms.RadioButton"))||(str=="System.Windows.Forms.LinkLabel"))||(str == "System.Windows.Forms.CheckBox")) || str.StartsWith("Alririo.Empowering.eDataSecurity.Plugin") || str.StartsWith("EDS.Windows.Forms.")))
                 {
                     // Controls named with the cntl prefix keep their designer text.
                     if (nextControl.Name.ToString().StartsWith("cntl") == false)

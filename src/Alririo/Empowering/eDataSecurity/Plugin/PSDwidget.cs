@@ -9,6 +9,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 	using System.Runtime.InteropServices;
 	using System.Threading;
 	using System.Windows.Forms;
+	using SysEnv = Egis.eDataSecurity.Plugin.SysEnv;
 
 	public class PSDwidget : BaseWidget
 	{
@@ -63,7 +64,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			try {
 				if(!SysEnv.IsPSDFilePathExist())
 					this.update_UICtrl(false);
-				else if(SysEnv.IsChgSuPswdInProgress()) {
+				else if(SysEnv.IsCCSPInProgress()) {
 					this.update_UICtrl(false);
 				}
 				else if (SysEnv.IsCCPSDInProgress())
@@ -78,10 +79,10 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 				{
 					
 					#region Manaul check TPM status
-					if (SysEnv.CheckENCWithTPM())
+					if (SysEnv.IsEncWithTPM())
 					{
 						Int32 TPMStatus = 0;
-						TPMStatus = SysEnv.CheckTPMStatus();
+						TPMStatus = (Int32)SysEnv.GetTPMStatus();
 						if (TPMStatus < 2)
 						{
 							ShowTPMmsgBox tpmDlg = new ShowTPMmsgBox();
@@ -96,7 +97,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 						}
 						if (TPMStatus < 2)	//in case if CheckTPMStatus is fail but TPM is activing
 						{
-							TPMStatus = SysEnv.CheckTPMStatus();
+							TPMStatus = (Int32)SysEnv.GetTPMStatus();
 						}
 						if (TPMStatus != 3)
 						{
@@ -108,7 +109,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 							return;
 						}
 						
-						if (SysEnv.VerifySystemKey() != 1)
+						if (!SysEnv.IsTPMReady())
 						{		
 							ShowTPMmsgBox tpmDlg = new ShowTPMmsgBox();
 							tpmDlg.ShowTPMnotInitializeMsg(2);
@@ -568,20 +569,20 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			IniFile iniFile=new IniFile();
 			if(!SysEnv.IsFirstRun() && 
 				!SysCheck.CheckOtherAPsRunning(SysCheck.EDS_AP_ID.PSD_MANAGER)&&
-				!SysEnv.IsChgSuPswdInProgress() &&
+				!SysEnv.IsCCSPInProgress() &&
 				!SysEnv.IsCCPSDInProgress())
 			{
-				SysEnv.EnableFlag=true;
+				SysEnv.SetEnableFlag(true);
 			}
 			#region check if change su password is in processing 
-			if(SysEnv.IsChgSuPswdInProgress() && SysEnv.IsPSDFilePathExist())
+			if(SysEnv.IsCCSPInProgress() && SysEnv.IsPSDFilePathExist())
 			{
 				this.btnAutoLockPeriod.Text="";
 				this.mgrdPSDStatus.Text = iniFile.IniReadValue("eDSmanager", "lbStatusClose");				
 				update_UICtrl(false);
 				return;
 			}
-			else if(SysEnv.IsChgSuPswdInProgress() && !SysEnv.IsPSDFilePathExist())
+			else if(SysEnv.IsCCSPInProgress() && !SysEnv.IsPSDFilePathExist())
 			{
 				this.mgrdPSDStatus.Visible = false;
 				this.btnAutoLockPeriod.Text="";

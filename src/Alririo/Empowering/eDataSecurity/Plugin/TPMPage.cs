@@ -4,6 +4,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
     using Alririo.Empowering.eDataSecurity.Plugin.TordeRio;
     using System.Windows.Forms;
     using Alririo.Empowering.Windows.Forms;
+    using PictureBox = System.Windows.Forms.PictureBox;
 
     
     /// <summary>

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 
 using System.Drawing;
 
-using Alririo.Empowering.Interface;
 using Alririo.Empowering.Windows.Forms;
+using Label = System.Windows.Forms.Label;
+using PictureBox = System.Windows.Forms.PictureBox;
 
 
 namespace Alririo.Empowering.eDataSecurity.Plugin

@@ -21,6 +21,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Alririo.Empowering.Framework.Interface;
 using Alririo.Empowering.Windows.Forms;
+using UserControl = Alririo.Empowering.Windows.Forms.UserControl;
 using Microsoft.Win32;
 using Alririo.Empowering.eDataSecurity.Plugin.Properties;
 

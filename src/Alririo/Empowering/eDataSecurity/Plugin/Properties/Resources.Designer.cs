@@ -277,5 +277,26 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap Separation_Aspire {
+            get {
+                object obj = ResourceManager.GetObject("Separation_Aspire", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Separation_TravelMate {
+            get {
+                object obj = ResourceManager.GetObject("Separation_TravelMate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap TordeRio_Logo {
+            get {
+                object obj = ResourceManager.GetObject("TordeRio_Logo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

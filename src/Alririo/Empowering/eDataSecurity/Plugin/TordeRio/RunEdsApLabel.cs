@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Alririo.Empowering.eDataSecurity.Plugin
+namespace Alririo.Empowering.eDataSecurity.Plugin.TordeRio
 {
     /// <summary>
     /// 執行eDS AP的控制項
     /// </summary>
-    public class RunEdsApLabel : Label
+    public class RunEdsApLabel : Alririo.Empowering.Windows.Forms.Label
     {
         private readonly Color LabelMouseHoverColor = Color.FromArgb(28, 193, 234);
         /// <summary>
