@@ -4,6 +4,8 @@
  * then there is no view and nothing to run.
  */
 using System;
+using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Egis.eDataSecurity.Plugin
@@ -14,6 +16,9 @@ namespace Egis.eDataSecurity.Plugin
         static void Main()
         {
             Application.EnableVisualStyles();
+            // Mono shares no named mutex between processes, so the suite loader's, which the core
+            // checks for, is held here on its behalf while a process named edsloader runs.
+            using (Process.GetProcessesByName("edsloader").Length > 0 ? new Mutex(false, @"Local\{940C17F2-C171-4e07-8E8F-D879B042D63D}") : null)
             using (eDSCore Core = new eDSCore())
             {
                 Form Mgr = new Form();
