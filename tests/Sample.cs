@@ -37,6 +37,7 @@ namespace Tests
         {
             var lines = File.ReadAllLines(Settings).ToList();
             int start = lines.IndexOf("[" + section + "]");
+            if (start < 0) { lines.Add("[" + section + "]"); start = lines.Count - 1; }
             int end = lines.FindIndex(start + 1, l => l.StartsWith("["));
             if (end < 0) end = lines.Count;
             int at = lines.FindIndex(start + 1, end - start - 1, l => l.StartsWith(key + "="));
@@ -48,6 +49,7 @@ namespace Tests
         {
             string[] lines = File.ReadAllLines(Settings);
             int start = Array.IndexOf(lines, "[" + section + "]");
+            if (start < 0) return null;
             return lines.Skip(start + 1).TakeWhile(l => !l.StartsWith("[")).Where(l => l.StartsWith(key + "="))
                 .Select(l => l.Substring(key.Length + 1)).FirstOrDefault();
         }

@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -59,6 +60,14 @@ namespace Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>A click on a control that has no PerformClick, such as a picture used as a button.</summary>
+        public static void Click(Control control)
+        {
+            Assert.True(control.Visible && control.Enabled);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { EventArgs.Empty });
         }
 
         [DllImport("user32.dll", EntryPoint = "PostMessageW")]
