@@ -21,7 +21,8 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
                     var controls = All(f).ToList();
-                    Seen.Add(string.Join(" | ", new[] { f.Text }.Concat(controls.Where(c => !(c is Button)).Select(c => c.Text)).Where(t => !string.IsNullOrEmpty(t))));
+                    var rows = controls.OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(i => i.Text);
+                    Seen.Add(string.Join(" | ", new[] { f.Text }.Concat(controls.Where(c => !(c is Button)).Select(c => c.Text)).Concat(rows).Where(t => !string.IsNullOrEmpty(t))));
                     var button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
                     if (button != null) button.PerformClick(); else f.Close();
                 }

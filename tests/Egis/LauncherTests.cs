@@ -36,6 +36,7 @@ namespace Tests
             {
                 var plugin = Launched();
                 Assert.True(plugin.Ready);
+                Sample.Set("items", "24", "30");
                 Sample.Set("items", "18", "2");
                 Assert.Equal(IniFile.get_INIValue("eDSmanager", "lbEnablePSD"), Ui.Find<Control>(ShownMenu(plugin), "PSDStatus").Text);
                 Sample.Set("items", "18", "1");

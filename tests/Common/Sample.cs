@@ -17,7 +17,8 @@ namespace Tests
 
         static Sample()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "eDataSecurity.slnx"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             string bin = Path.Combine(root, "bin");
             Dir = Path.Combine(Path.GetTempPath(), "eds-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Dir, "log"));

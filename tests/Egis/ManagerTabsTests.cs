@@ -67,7 +67,6 @@ namespace Tests
         {
             Sample.TakeToolRuns(0);
             Sample.Set("system", "TPMStatus", "29");
-            Sample.Set("system", "TPMExamination", "1");
             try
             {
                 Sample.Set("items", "19", "0");
@@ -91,7 +90,6 @@ namespace Tests
             {
                 Sample.Set("items", "19", "0");
                 Sample.Set("system", "TPMStatus", "0");
-                Sample.Set("system", "TPMExamination", "0");
             }
         }
 

@@ -56,7 +56,6 @@ namespace Tests
                 Assert.Equal("1", Sample.Get("items", "1"));
             });
             Sample.Set("system", "TPMStatus", "29");
-            Sample.Set("system", "TPMExamination", "1");
             try
             {
                 Manager(page =>
@@ -73,7 +72,7 @@ namespace Tests
             finally
             {
                 Sample.Set("system", "TPMStatus", "0");
-                Sample.Set("system", "TPMExamination", "0");
+                Sample.Set("system", "TPMExamination", "1");
             }
         }
 
