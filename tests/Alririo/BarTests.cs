@@ -135,6 +135,20 @@ namespace Tests
             File.Move(store, store + ".away");
             try { Page(page => Assert.Null(page)); }
             finally { File.Move(store + ".away", store); }
+
+            // On a first run the loader is told to start the setup instead.
+            string log = Path.Combine(Sample.Dir, "log", "edsloader.log");
+            Sample.Set("items", "4", "0");
+            try
+            {
+                using (Loader.Start())
+                {
+                    Assert.True(Ui.Until(() => Ui.FindWindow(null, "eDSloader") != IntPtr.Zero));
+                    Page(page => Assert.Null(page));
+                    Assert.True(Ui.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("1147 123 0")));
+                }
+            }
+            finally { Sample.Set("items", "4", "1"); }
         }
 
         [Fact]

@@ -13,13 +13,14 @@ namespace Tests
     public static class Sample
     {
         public static readonly string Dir;
+        public static readonly string Bin;
         static readonly string Settings;
 
         static Sample()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "eDataSecurity.slnx"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            string bin = Path.Combine(root, "bin");
+            string bin = Bin = Path.Combine(root, "bin");
             Dir = Path.Combine(Path.GetTempPath(), "eds-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Dir, "log"));
             Directory.CreateDirectory(Path.Combine(Dir, "Language"));

@@ -136,7 +136,7 @@ namespace Tests
         [Fact]
         public void TheRegistryMonitorRaisesOnAChangeOfTheKey()
         {
-            const string path = @"Software\Alririo\eDataSecurity\MonitorTest";
+            string path = @"Software\Alririo\eDataSecurity\" + Path.GetFileName(Sample.Dir);
             var changed = new ManualResetEvent(false);
             var monitor = new RegistryMonitor(RegistryHive.LocalMachine, path);
             monitor.RegChanged += (s, e) => changed.Set();

@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheEnableMessageMakesThePluginReadyAndUpdatesTheMenu()
+        public void TheLoadersEnableMessageMakesThePluginReadyAndUpdatesTheMenu()
         {
             Ui.Run(() =>
             {
@@ -112,9 +112,10 @@ namespace Tests
                     Assert.False(plugin.Ready);
                     UpdateEventArgs update = null;
                     plugin.OnUpdateMenu += (s, e) => update = e;
-                    using (var window = new Form())
+                    using (var launcher = new Form { Text = "Egis Launcher" })
+                    using (Loader.Start())
                     {
-                        Assert.True(Ui.PostMessage(window.Handle, eDSMsg.EventID, new IntPtr(170), new IntPtr(170)));
+                        Assert.NotEqual(IntPtr.Zero, launcher.Handle);
                         Assert.True(Ui.Until(() => plugin.Ready));
                     }
                     Assert.Contains(UpdateObject.Menu, update.UpdateObjects);

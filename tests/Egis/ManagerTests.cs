@@ -31,7 +31,12 @@ namespace Tests
                         Ui.Until(() => page.Created);
                     }
                     try { body(page); }
-                    finally { page?.Dispose(); }
+                    finally
+                    {
+                        page?.Dispose();
+                        // The core's message window ends with the manager program.
+                        foreach (var window in Application.OpenForms.OfType<MsgProcWin>().ToList()) window.Dispose();
+                    }
                 }
             });
         }
