@@ -14,7 +14,7 @@ namespace Tests
     public class ScreensTests
     {
         /// <summary>Picks an item of the open drop-down list the way a click on it does.</summary>
-        public static void Pick(int index)
+        static void Pick(int index)
         {
             var list = Application.OpenForms.OfType<TransDropDownForm>().Single();
             Assert.True(Ui.Until(() => list.Visible));
