@@ -67,6 +67,7 @@ namespace Tests
                 {
                     var tabs = Ui.Find<eDSTabPanel>(page, "MainTab");
                     Assert.Equal(5, tabs.TabPages.Count);
+                    Assert.True(page.Width > 512);
                     Assert.Equal(IniFile.get_INIValue("TPM", "lbTPMSetting"), tabs.TabPages[2].TabName);
                     Assert.Equal(0, tabs.SelectedIndex);
                 });

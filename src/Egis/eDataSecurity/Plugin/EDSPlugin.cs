@@ -236,9 +236,9 @@ namespace Egis.eDataSecurity.Plugin
         //Set background
         if( TPMInstalled)
         {
-          // With the chip present, the panel width comes from the tab count: five pages give 10 *
-          // 5 + 16 = 66. The control and the stretched banner then take that width.
-          MainTab.WidthOfTab = 10;//To calculate the Main UI Width.
+          // With the chip present, the panel width comes from the tab count: five pages give 100 *
+          // 5 + 16 = 516. The control and the stretched banner then take that width.
+          MainTab.WidthOfTab = 100;//To calculate the Main UI Width.
           MainTab.Width = MainTab.WidthOfTab * Pages.Count + 16;
           Width = MainTab.Width;
           Banner.Width = Width;//Resize Banner width
