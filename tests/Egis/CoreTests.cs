@@ -11,6 +11,11 @@ namespace Tests
 {
     public class CoreTests
     {
+        public CoreTests()
+        {
+            Directory.CreateDirectory(Sample.Dir);
+        }
+
         [Fact]
         public void FirstRunFollowsTheSetupFlagAndTheKeyStoreIsAFile()
         {
