@@ -1,7 +1,8 @@
 // Stand-in for the desktop bar (Alririo Empowering Technology) that hosts the Alririo plug-in:
 // one window with the plug-in's icon, tooltip and ready state; the icon opens the plug-in's
-// widget, the open message (WM_USER+1283, plug-in ID) opens its page beside its function
-// buttons, the close message (WM_USER+1284) closes it, and closing the bar tells the plug-in.
+// widget (a second click hides it), "?" its help, the open message (WM_USER+1283, plug-in ID)
+// opens its page beside its function buttons, the close message (WM_USER+1284) closes it, and
+// closing the bar closes the widget and tells the plug-in.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace Alririo.Empowering.Bar
         readonly eDSPlugin plugin = new eDSPlugin();
         readonly Button icon = new Button { Location = new Point(8, 8), Size = new Size(64, 64) };
         readonly Label ready = new Label { Location = new Point(80, 8), AutoSize = true };
+        readonly Button help = new Button { Location = new Point(80, 40), Size = new Size(32, 32), Text = "?" };
         readonly ToolTip tip = new ToolTip { ShowAlways = true };
         Form page;
 
@@ -26,8 +28,10 @@ namespace Alririo.Empowering.Bar
             ClientSize = new Size(240, 80);
             icon.Image = plugin.AppIcon;
             icon.Click += (s, e) => ShowWidget();
+            help.Click += (s, e) => plugin.LaunchHelp();
             Controls.Add(icon);
             Controls.Add(ready);
+            Controls.Add(help);
             ShowState();
             plugin.OnUpdateApp += (s, e) =>
             {
@@ -36,7 +40,11 @@ namespace Alririo.Empowering.Bar
                 else
                     ShowState();
             };
-            FormClosed += (s, e) => plugin.BarCloseHandler(this, EventArgs.Empty);
+            FormClosed += (s, e) =>
+            {
+                plugin.CloseWidget();
+                plugin.BarCloseHandler(this, EventArgs.Empty);
+            };
         }
 
         void ShowState()
@@ -50,6 +58,11 @@ namespace Alririo.Empowering.Bar
             Form w = plugin.Widget;
             if (w == null)
                 return;
+            if (w.Visible)
+            {
+                plugin.HideWidget();
+                return;
+            }
             w.Location = new Point(Left, Bottom + 8);
             plugin.ShowWidget();
         }
