@@ -1,12 +1,19 @@
 // Stand-in for the control library's image resources: each image the plug-in reads is a blank
-// placeholder (a small transparent bitmap, new on each read as from a resource manager).
+// placeholder (a plain grey 32x32 square like those in the project's .resx files, new on each read
+// as from a resource manager), so a picture used as a button can be seen.
 using System.Drawing;
 
 namespace EDS.Windows.Forms.Properties
 {
     public static class Resources
     {
-        static Bitmap Blank() => new Bitmap(16, 16);
+        static Bitmap Blank()
+        {
+            var image = new Bitmap(32, 32);
+            using (var g = Graphics.FromImage(image))
+                g.Clear(Color.FromArgb(216, 216, 216));
+            return image;
+        }
 
         public static Bitmap AppFormImage => Blank();
         public static Bitmap AppFormImage_v3_Aspire => Blank();
