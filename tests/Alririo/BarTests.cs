@@ -130,6 +130,10 @@ namespace Tests
                 Assert.IsType<PasswordPage>(Button(1).Page);
                 Assert.True(Button(1).Page.Visible);
                 Assert.False(((FunctionButton)Bar().AppFuncBtns[0]).Page.Visible);
+                // A running encryption tool keeps the page from showing.
+                Button(0);
+                using (new Running("encryption"))
+                    Assert.False(Button(1).Page.Visible);
             });
             string store = Path.Combine(Sample.Dir, "eDataSecurity.dat");
             File.Move(store, store + ".away");
@@ -164,6 +168,8 @@ namespace Tests
                 Assert.Equal("eDScsp.exe eDataSecurity", Sample.TakeToolRuns().Trim());
                 Ui.Click(Ui.Find<Control>(password, "lbRecoveryFile"));
                 Assert.Equal("eDSrf.exe eDataSecurity", Sample.TakeToolRuns().Trim());
+                Assert.True(Alririo.Empowering.eDataSecurity.Plugin.PlatformInvoke.ShellExecute(IntPtr.Zero, "eDSrf.exe", "-Operation PSD", true));
+                Assert.Equal("eDSrf.exe -Operation PSD", Sample.TakeToolRuns().Trim());
                 using (var dialogs = new Dialogs())
                 {
                     Ui.Click(Ui.Find<Control>(password, "lbAbout"));

@@ -45,6 +45,45 @@ namespace Tests
         }
 
         [Fact]
+        public void TheOldWidgetOpensWhileTheDiskIsCopied()
+        {
+            Ui.Run(() =>
+            {
+                Sample.Set("system", "CCPSDStatus", "5");
+                try
+                {
+                    using (var widget = new PSDwidget())
+                    {
+                        widget.Show();
+                        // Activation, as a click on the widget gives it (no window manager here to raise it).
+                        typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(widget, new object[] { EventArgs.Empty });
+                        Assert.False(Ui.Find<Button>(widget, "btnAutoLockPeriod").Enabled);
+                    }
+                }
+                finally { Sample.Set("system", "CCPSDStatus", "0"); }
+            });
+        }
+
+        [Fact]
+        public void CaptionsFollowAGroupBox()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var group = new GroupBox();
+                    group.Controls.Add(new Label { Name = "lbAbout", Tag = "eDSmanager" });
+                    group.Controls.Add(new Label { Name = "lbSecureDisk", Tag = "eDSmanager" });
+                    form.Controls.Add(group);
+                    var after = new Label { Name = "lbSecuritySettings", Tag = "eDSmanager" };
+                    form.Controls.Add(after);
+                    IniFile.LoadFormUI(form);
+                    Assert.Equal(IniFile.get_INIValue("eDSmanager", "lbSecuritySettings"), after.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void TheFingerprintPasswordNeedsTheSupervisorPassword()
         {
             Ui.Run(() =>
@@ -67,6 +106,22 @@ namespace Tests
                     Assert.Equal(IniFile.get_INIValue("ERROR", "err_title_info"), dialogs.Seen.Last());
                     Assert.True(form.IsDisposed || !form.Visible);
                 }
+                // The fingerprint software refuses: an error, not a success.
+                Sample.Set("record", "FPSuPwd", "");
+                Sample.Set("system", "FPInstalled", "0");
+                try
+                {
+                    using (var form = new FingerPrintSetSuPswdForm())
+                    using (var dialogs = new Dialogs())
+                    {
+                        form.Show();
+                        Ui.Find<TextBox>(form, "txtPassword").Text = "supervisor";
+                        Ui.Find<System.Windows.Forms.Button>(form, "lbOK").PerformClick();
+                        Assert.Equal(IniFile.get_INIValue("ERROR", "err_title"), dialogs.Seen.Single());
+                        Assert.Equal("", Sample.Get("record", "FPSuPwd"));
+                    }
+                }
+                finally { Sample.Set("system", "FPInstalled", "1"); }
             });
         }
     }

@@ -60,6 +60,9 @@ namespace Tests
                 Assert.Equal("1", Sample.Get("items", "79"));
                 Assert.Equal("1", Sample.Get("items", "1"));
             });
+            Sample.Set("items", "79", "x");
+            Manager(page => Assert.Equal(0, Ui.Find<eDSTabPanel>(page, "MainTab").SelectedIndex));
+            Assert.Equal("1", Sample.Get("items", "79"));
             Sample.Set("system", "TPMStatus", "29");
             try
             {
@@ -143,6 +146,21 @@ namespace Tests
             Manager(page => Apply(page, disk => Ui.Find<TextBox>(disk, "txtCapacity").Text = "0"));
             Assert.Contains("Action=Delete", Config());
             Assert.Contains("eDS_CCPSD.exe", Sample.TakeToolRuns());
+
+            // A request file that cannot be written runs no tool.
+            string config = Path.Combine(Sample.Dir, "log", "eDS_CCPSD.ini");
+            File.Delete(config);
+            Directory.CreateDirectory(config);
+            try
+            {
+                Manager(page =>
+                {
+                    Apply(page, disk => Ui.Find<TextBox>(disk, "txtCapacity").Text = "300");
+                    Assert.True(Tab<PSDPage>(page, 0).Enabled);
+                });
+            }
+            finally { Directory.Delete(config); }
+            Assert.Equal("", Sample.TakeToolRuns(0));
 
             Manager(page =>
             {

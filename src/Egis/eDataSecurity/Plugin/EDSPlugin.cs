@@ -491,7 +491,8 @@ namespace Egis.eDataSecurity.Plugin
     private void Banner_Click( object sender, EventArgs e )
     {
       // Shows the intro dialog modally, blocking this view until the dialog closes.
-      new OptionPackIntro().ShowDialog();
+      using( OptionPackIntro Intro = new OptionPackIntro() )
+        Intro.ShowDialog();
     }
 
   }//PageMatrix

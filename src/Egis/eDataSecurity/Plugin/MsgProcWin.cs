@@ -37,8 +37,8 @@ namespace Egis.eDataSecurity.Plugin
         {
             try 
             { 
-                // Each test is independent, so every matching action runs and the message still
-                // reaches base.WndProc.
+                // Each test is independent, so every matching action runs; the message then
+                // reaches base.WndProc even when an action throws.
                 if (eDSMsg.EqualsMsg(eDSMsg.ETF_Close, m) && Mgr != null)
                     Mgr.Close();
 
@@ -64,10 +64,10 @@ namespace Egis.eDataSecurity.Plugin
                         Mgr.Focus();
                     }
                 }
-                base.WndProc(ref m);
             }
             catch(Exception ex)
             { }
+            base.WndProc(ref m);
         }
 
         #region Windows Form Designer generated code

@@ -48,6 +48,7 @@ namespace Egis.eDataSecurity.Plugin
                 MainPanelGraphics.DrawImage(i, 0, 0, i.Width, i.Height);
                 ImageNo = No;
             }
+            i.Dispose();
         }
 
         private void OptionPackIntro_Load(object sender, EventArgs e)
@@ -107,6 +108,7 @@ namespace Egis.eDataSecurity.Plugin
                 DrawStrategy(ImageNo, i);
                 return true;
             }
+            i.Dispose();
             return false;
         }
     }

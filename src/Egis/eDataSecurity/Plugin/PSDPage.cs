@@ -502,6 +502,7 @@ namespace Egis.eDataSecurity.Plugin
                 {
                     lbApply.Enabled = false;
                 }
+                msgform.Dispose();
             }
 
             return (true);
@@ -747,6 +748,8 @@ namespace Egis.eDataSecurity.Plugin
                 }
                 catch
                 {
+                    // Text that is not a number is treated like an empty field.
+                    SetUIStyle(false, false, false);
                     return;
                 }
             }
@@ -820,8 +823,8 @@ namespace Egis.eDataSecurity.Plugin
                         {
                             // This suppresses the PSD_Change message that setting AutoCloseTime
                             // may raise, so Observer does not refresh the UI in the middle of
-                            // applying. Every path that follows clears the flag again, except an
-                            // exception, which leaves it set.
+                            // applying. Every path that follows clears the flag again, an
+                            // exception too.
                             Lock_PSD_Change_Event = true;
                             PSD.AutoCloseTime = NewAuCloseTime;
                         }
@@ -880,6 +883,7 @@ namespace Egis.eDataSecurity.Plugin
                                                                   tagICONTYPE.ICON_INFORMATION, tagBUTTON.MB_OK);
                             msgForm.SetDescriptionString(strMessage);
                             msgForm.ShowDialog(this);
+                            msgForm.Dispose();
                             UpdateUI(UpdateKind.ReloadPSD | UpdateKind.EnablePage);
                             Hide();
                             Show();
@@ -902,6 +906,9 @@ namespace Egis.eDataSecurity.Plugin
             }
             catch
             {
+                // The page and disk change messages come back, as on the other failure paths.
+                Lock_PSD_Change_Event = false;
+                this.Enabled = true;
                 return;
             }
         }
@@ -910,6 +917,7 @@ namespace Egis.eDataSecurity.Plugin
         {
             DSTWarningForm frmDSTWarning = new DSTWarningForm();
             frmDSTWarning.ShowDialog();
+            frmDSTWarning.Dispose();
         }
 
         /// <summary>

@@ -241,10 +241,10 @@ namespace Egis.eDataSecurity.Plugin
                 try
                 {
                     // Rounds up: 1 MB used of 3 MB is 33.3 and is shown as 34. When both sizes are
-                    // 0, the double division yields NaN rather than throwing, and NaN passes
-                    // through both clamps.
+                    // 0, the double division yields NaN rather than throwing, and the first clamp
+                    // turns it into 100.
                     double Percentage = Math.Ceiling((double)UsedSize / (double)TotalSize * 100);
-                    if (Percentage > 100)
+                    if (Percentage > 100 || double.IsNaN(Percentage))
                         Percentage = 100;
                     if (Percentage < 0)
                         Percentage = 0;
@@ -284,10 +284,10 @@ namespace Egis.eDataSecurity.Plugin
             {
                 try
                 {
-                    // The native call comes first, so the cached value changes only after it
-                    // returns. If it throws, the exception is swallowed and the old value stays.
-                    SetPSDTimeOutMins(value);
-                    _AutoCloseTime = value;
+                    // The native call comes first, so the cached value changes only when it
+                    // succeeds. If it throws, the exception is swallowed and the old value stays.
+                    if (SetPSDTimeOutMins(value) == 0)
+                        _AutoCloseTime = value;
                 }
                 catch (Exception e)
                 {
@@ -652,7 +652,8 @@ namespace Egis.eDataSecurity.Plugin
                         Action = "Size";
                     // The current container path is built on VMDFLetter, and the temp path is
                     // placed on the chosen volume.
-                    WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(), GetVMDFPath(VMDFLetter,false), GetVMDFPath(_DiskLetter,true), Action);
+                    if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(), GetVMDFPath(VMDFLetter,false), GetVMDFPath(_DiskLetter,true), Action))
+                        return false;
                     return PSDAction(Owner);
                 }
                 else
@@ -682,7 +683,8 @@ namespace Egis.eDataSecurity.Plugin
             {
                 // Only the current container path matters here; the literal "NULL" fills the temp
                 // path key.
-                WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(VMDFLetter,false), "NULL", "Delete");
+                if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(VMDFLetter,false), "NULL", "Delete"))
+                    return false;
                 return PSDAction(Owner);
             }
             catch (Exception ex)
@@ -729,7 +731,8 @@ namespace Egis.eDataSecurity.Plugin
                 }
                 // The container path is built on the chosen volume, because no container exists
                 // yet.
-                WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter,false), "NULL", "Create");
+                if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter,false), "NULL", "Create"))
+                    return false;
                 return PSDAction(Owner);
             }
             catch (Exception ex)

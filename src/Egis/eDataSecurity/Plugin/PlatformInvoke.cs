@@ -147,7 +147,7 @@ namespace Egis.eDataSecurity.Plugin
             IntPtr hH = FindWindow("HH Parent", null);
             if (hH != IntPtr.Zero)
             {
-                int SC_Close = 0xF140;
+                int SC_Close = 0xF060;
                 SendMessage(hH, 0x0112, new IntPtr(SC_Close), IntPtr.Zero);
             }
         }

@@ -300,7 +300,9 @@ namespace Egis.eDataSecurity.Plugin
             evr.ShowDialog();
 
             // return dialog result
-            return evr.getMESSAGE();
+            EDS.Windows.Forms.tagMESSAGE message = evr.getMESSAGE();
+            evr.Dispose();
+            return message;
         }
 
         #endregion

@@ -22,7 +22,7 @@ namespace Egis.eDataSecurity.Plugin
                 if (File.Exists(curPath))
                 {
                     IntPtr curPtr = LoadCursorFromFile(curPath);
-                    AppDNDCursor = new System.Windows.Forms.Cursor(curPtr);
+                    AppDNDCursor = curPtr != IntPtr.Zero ? new System.Windows.Forms.Cursor(curPtr) : System.Windows.Forms.Cursors.Hand;
                 }
                 else
                 {

@@ -526,8 +526,7 @@ namespace Egis.eDataSecurity.Plugin
         }
 
         /// <summary>
-        /// Returns 0 when the setting cannot be read. Convert.ToUInt16 throws on non-numeric or
-        /// out-of-range text (above 65535), and nothing here catches that.
+        /// Returns 0 when the setting cannot be read, or its text is not a number from 0 to 65535.
         /// </summary>
         public static ushort GetStartPage()
         {
@@ -537,7 +536,7 @@ namespace Egis.eDataSecurity.Plugin
             var result = GetSetting(HT_NAME, ref ItemValue);
             if (result == HT_Success)
             {
-                StartPage = Convert.ToUInt16(ItemValue);
+                ushort.TryParse(ItemValue, out StartPage);
             }
 
             return StartPage;

@@ -40,7 +40,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 rootKey = Registry.LocalMachine;
 
                 // Read from HKEY_LOCAL_MACHINE, so the setting is machine-wide rather than per
-                // user. The key handle is not closed here.
+                // user.
                 RegistryKey subKey = rootKey.OpenSubKey(@"SOFTWARE\Alririo\Empowering Technology 2.5\Framework");
                 if (subKey == null)
                 {
@@ -49,6 +49,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 }
 
                 object valueName = subKey.GetValue("AppearanceChange");
+                subKey.Close();
                 if (valueName == null)
                 {
                     throw new NullReferenceException();

@@ -78,17 +78,16 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 if ((ce & CheckEnum.FES) != 0)
                 {
-                    // A running encryption or decryption tool returns early only when ShowErr is
-                    // set; otherwise it does not touch isRunning, and the result comes from the
-                    // later checks alone.
+                    // A running encryption or decryption tool returns at once, with its own
+                    // message when ShowErr is set.
                     if (IsRunning(AP.FES_BOTH))
                     {
                         //If execute "edss", show error msg and return true
                         if ((ce & CheckEnum.ShowErr) != 0)
                         {
                             PluginException.ShowErrMsg(Handle, 6010, 10010u);
-                            return true;
                         }
+                        return true;
                     }
                 }
 

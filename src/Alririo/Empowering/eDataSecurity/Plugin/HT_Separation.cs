@@ -36,6 +36,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// </summary>
         public void LoadBackgroundImage()
         {          
+            Image previous = BackgroundImage;
             // Only TravelMate gets its own artwork; every other series falls back to the Aspire
             // image.
             if (AlririoModel.CurrentSeries == AlririoModel.Series.TravelMate)
@@ -50,6 +51,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             // and layout after the image changes; they never read sender or e.
             HT_Separation_BackColorChanged(null, null);
             HT_Separation_BackgroundImageLayoutChanged(null, null);
+            if (previous != null)
+                previous.Dispose();
         }
         
         /// <summary>

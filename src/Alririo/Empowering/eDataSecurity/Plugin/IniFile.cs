@@ -30,13 +30,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
         public void WriteValue(string Section, string Key, string Value)
         {
-            try
-            {
-                WritePrivateProfileString(Section, Key, Value, this._Path);
-            }
-            catch
-            {
-            }
+            // A failed write throws, so the caller does not take the value as saved.
+            if (WritePrivateProfileString(Section, Key, Value, this._Path) == 0)
+                throw new System.IO.IOException(this._Path);
         }
 
         public string IniReadValue(string Section, string Key)
@@ -128,6 +124,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }            
             catch
             {
+                PluginException.ShowINIError();
             }
         }
 
@@ -145,8 +142,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 nextControl = ctl.GetNextControl(nextControl, true);
                 string str = nextControl.GetType().ToString();
-                // The type is matched by exact name, so subclasses of Panel are not descended
-                // into.
+                // The type is matched by exact name; other containers are walked after the
+                // caption check below.
                 if (str == "System.Windows.Forms.Panel")
                 {
                     if (RecursionLanguage(nextControl, ref INIReadFailed) == false)
@@ -178,7 +175,14 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                         }
                     }
                 }
-                
+                // Any other container is walked the same way, so its children do not use up this
+                // level's count.
+                if (str != "System.Windows.Forms.Panel" && nextControl.Controls.Count > 0)
+                {
+                    if (RecursionLanguage(nextControl, ref INIReadFailed) == false)
+                        return false;
+                    nextControl = m_TempCtl;
+                }
             }
             m_TempCtl = nextControl;
             return true;

@@ -595,6 +595,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			#region check if cc psd is in processing
 			if(SysEnv.IsCCPSDInProgress() && SysEnv.IsPSDFilePathExist())
 			{
+				if(this.PSD == null)
+					this.PSD=new PSDObserver(PSDObserver.PSD_VDISK_TYPE.SOFTWARE);
 				update_UICtrl();
 				update_UICtrl(false);
 				return;
@@ -771,7 +773,10 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			{
 				Point newLocation = this.PointToScreen(new Point(e.X, e.Y));
 				if(newLocation.X == previousLocation.X && newLocation.Y == previousLocation.Y)
+				{
+					dragMutex.ReleaseMutex();
 					return;
+				}
 				this.Location =new Point(this.Location.X + newLocation.X - previousLocation.X,
 					this.Location.Y + newLocation.Y-previousLocation.Y);
 				this.previousLocation = newLocation;

@@ -119,6 +119,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             AboutForm AboutBox = new AboutForm();
             // Modal: this call blocks until the About box closes.
             AboutBox.ShowDialog(this);
+            AboutBox.Dispose();
         }
         #region Windows Form Designer generated code
         protected override void Dispose(bool disposing)

@@ -190,9 +190,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 {
                     // Rounded up: 101 MB used of 1000 MB gives 10.1, reported as 11. With
                     // TotalSize 0 the double division yields NaN or infinity instead of throwing;
-                    // the clamps bring infinity to 100, while NaN passes both tests unchanged.
+                    // the first clamp brings both to 100.
                     double Percentage = Math.Ceiling((((double)UsedSize / (double)TotalSize) * 100));
-                    if (Percentage > 100) Percentage = 100;
+                    if (Percentage > 100 || double.IsNaN(Percentage)) Percentage = 100;
                     if (Percentage < 0) Percentage = 0;
                     return Percentage;
                 }
@@ -222,10 +222,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 try
                 {
-                    // The field changes only if the native call does not throw; a nonzero return
-                    // code is ignored.
-                    setTimeOutMins(value);
-                    _AutoCloseTime = value;
+                    // The field changes only if the native call succeeds.
+                    if (setTimeOutMins(value) == 0)
+                        _AutoCloseTime = value;
                 }
                 catch { }
             }
@@ -474,11 +473,11 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                         Action = "Size";
                     }
 
-                    CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(),
-                                    GetVMDFPath(this.VMDFLetter, false), GetVMDFPath(_DiskLetter, true), Action);
+                    // The loader is notified only once the request file is written.
+                    if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(),
+                                    GetVMDFPath(this.VMDFLetter, false), GetVMDFPath(_DiskLetter, true), Action))
+                        return false;
 
-                    // The loader is notified even though CreatePSDConfig may have failed; its
-                    // result is not checked.
                     PlatformInvoke.Notify_eDSLoader(PlatformInvoke.NotifyAction.ChangePSD, PlatformInvoke.NotifyKind.Post);
                     return true;
                     #endregion
@@ -501,7 +500,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             try
             {
                 // "NULL" marks the absence of a temporary path.
-                CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(this.VMDFLetter, false), "NULL", "Delete");
+                if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(this.VMDFLetter, false), "NULL", "Delete"))
+                    return false;
 
                 PlatformInvoke.Notify_eDSLoader(PlatformInvoke.NotifyAction.ChangePSD, PlatformInvoke.NotifyKind.Post);
                 return true;
@@ -532,7 +532,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 if ((Convert.ToInt32(_NewCapacity)) < (MyDrive.AvailableFreeSpace / 1024 / 1024) - DEFAULT_PSD_TABLE_SIZE)
                 {
                     #region  // Save / Call eDScsp
-                    CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter, false), "NULL", "Create");
+                    if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter, false), "NULL", "Create"))
+                        return false;
                     #endregion
                 }
                 else

@@ -186,7 +186,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
                 // 5 is SW_SHOW. The return value is ignored, so true means only that the file
                 // existed and the call did not throw.
-                ShellExecute(hWnd, "", path, null, null, 5);
+                ShellExecute(hWnd, "", path, fileParameter, null, 5);
 
 
                 return true;

@@ -52,7 +52,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 if (System.IO.File.Exists(strCursorPath))
                 {
                     cursorPtr = LoadCursorFromFile(strCursorPath);
-                    this.AppDNDCursor = new System.Windows.Forms.Cursor(cursorPtr);
+                    this.AppDNDCursor = cursorPtr != IntPtr.Zero ? new System.Windows.Forms.Cursor(cursorPtr) : System.Windows.Forms.Cursors.Hand;
                 }
                 else
                 {

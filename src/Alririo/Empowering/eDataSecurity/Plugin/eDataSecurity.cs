@@ -519,6 +519,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 {
                     PluginException.ShowErrMsg(Handle, 0, 10009u);
                 }
+                MyProcess.Dispose();
 
                 // Reached after any Start call that did not throw, whether or not it reported a
                 // new process.

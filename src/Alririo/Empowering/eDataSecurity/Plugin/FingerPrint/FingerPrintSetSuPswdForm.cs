@@ -381,8 +381,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.FingerPrint
             {
                 try
                 {
-                    // A nonzero return shows nothing and goes on to Close. An exception from the
-                    // native call, such as a missing DLL, shows the error message instead.
+                    // A nonzero return, like an exception from the native call such as a missing
+                    // DLL, shows the error message instead.
                     if (HTFP_SetSuPwd(txtPassword.Text) == 0)
                     {
                         // Hiding first leaves only the message box on screen, while the dialog
@@ -395,6 +395,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.FingerPrint
                         MessageBox.Show(this, message, title, MessageBoxButtons.OK,
                                         MessageBoxIcon.Information);
                     }
+                    else
+                        throw new InvalidOperationException();
                 }
                 catch
                 {
