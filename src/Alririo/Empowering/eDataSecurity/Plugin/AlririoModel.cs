@@ -35,9 +35,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             try
             {
                 //開啟機碼
-                RegistryKey rootKey = null;
-                
-                rootKey = Registry.LocalMachine;
+                RegistryKey rootKey = Registry.LocalMachine;
 
                 // Read from HKEY_LOCAL_MACHINE, so the setting is machine-wide rather than per
                 // user.

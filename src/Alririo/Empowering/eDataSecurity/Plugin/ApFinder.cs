@@ -85,7 +85,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                         //If execute "edss", show error msg and return true
                         if ((ce & CheckEnum.ShowErr) != 0)
                         {
-                            PluginException.ShowErrMsg(Handle, 6010, 10010u);
+                            PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.OTHER_AP_RUNNING, (uint)PluginException.ErrType.ApCheck);
                         }
                         return true;
                     }
@@ -123,7 +123,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 // One dialog covers every source, so the user is not told which check matched.
                 if(isRunning && (ce & CheckEnum.ShowErr) != 0)
                 {
-                        PluginException.ShowErrMsg(Handle, 1/*AP is running*/, 10010u);
+                        PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.MANAGER_RUNNING, (uint)PluginException.ErrType.ApCheck);
                 }
                 return isRunning;
             }

@@ -17,8 +17,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
         public bool GetDiskLetter(ref StringCollection sc)
         {
-            char ch;
-            uint num;
+            char driveLetter;
+            uint usbFixHardDisk;
             PersonalSecureDisk instance = PersonalSecureDisk.Instance;
             if (instance == null)
             {
@@ -32,19 +32,19 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
                 if (driveInfoList.Length > 0)
                 {
-                    ((StringCollection) sc).Clear();
+                    sc.Clear();
                     foreach (DriveInfo info in driveInfoList)
                     {                        
                         if (info.IsReady && (info.Name != instance.DiskLetter) && (info.DriveType == DriveType.Fixed))                            
                         {
-                            ch = info.Name[0];
-                            num = 0;
+                            driveLetter = info.Name[0];
+                            usbFixHardDisk = 0;
                             // The helper's return value is ignored; only the out flag decides, and
                             // a flag of 1 excludes the drive.
-                            isUSBFixHardDisk(ch, ref num);
-                            if (num != 1)
+                            isUSBFixHardDisk(driveLetter, ref usbFixHardDisk);
+                            if (usbFixHardDisk != 1)
                             {
-                                ((StringCollection)sc).Add(info.Name);
+                                sc.Add(info.Name);
                             }
                         }
                     }

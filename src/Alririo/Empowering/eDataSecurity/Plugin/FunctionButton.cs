@@ -21,7 +21,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			base.PressedImage = _PressedImage;
 			this.Text = _Text;
 			this.Page = _Page;
-			((Control)this.Page).Visible = false;
+			this.Page.Visible = false;
 			base.TextVisiable = true;
 		}
 

@@ -18,14 +18,14 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 		public FunctionTab(Alririo.Empowering.Windows.Forms.TabPage _tp, string _TabName, BasePage _Page)
 		{
 			this.tp = _tp;
-			((System.Windows.Forms.Control)this.tp).Tag = this;
-			((System.Windows.Forms.Control)this.tp).BackColor = Color.FromArgb(194, 207, 218);
-			((System.Windows.Forms.Control)this.tp).Font = new Font("Arial", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
-			((System.Windows.Forms.Control)this.tp).Location = new Point(0, 30);
-			((System.Windows.Forms.Control)this.tp).Size = new Size(512, 446);
+			this.tp.Tag = this;
+			this.tp.BackColor = Color.FromArgb(194, 207, 218);
+			this.tp.Font = new Font("Arial", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
+			this.tp.Location = new Point(0, 30);
+			this.tp.Size = new Size(512, 446);
 			this.tp.TabName = _TabName;
 			this.Page = _Page;
-			((System.Windows.Forms.Control)this.Page).Visible = false;
+			this.Page.Visible = false;
 		}
 
 		private FunctionTab()

@@ -80,7 +80,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             string str1= Convert.ToString(builder);
             if (str1 == "")
             {
-                StringBuilder builder2 = new StringBuilder(0xc00);
+                StringBuilder builder2 = new StringBuilder(ValueLength);
                 HT_ReadLangINIFileEXWS(0, Section, Key, ValueLength, builder2);
 
                 if (builder2 == null || builder2.ToString().Trim() == "")
@@ -134,13 +134,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// </summary>
         private static bool RecursionLanguage(Control _ctl, ref bool INIReadFailed)
         {
-            Control ctl = _ctl;            
             Control nextControl = _ctl;
             // Runs one GetNextControl step per direct child, so the count bounds the walk while
             // nested panels are handled by recursion.
-            for (int i = 0; i < ctl.Controls.Count; i++)
+            for (int i = 0; i < _ctl.Controls.Count; i++)
             {
-                nextControl = ctl.GetNextControl(nextControl, true);
+                nextControl = _ctl.GetNextControl(nextControl, true);
                 string str = nextControl.GetType().ToString();
                 // The type is matched by exact name; other containers are walked after the
                 // caption check below.
@@ -160,17 +159,16 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     || (str == "System.Windows.Forms.RadioButton"))||(str=="System.Windows.Forms.LinkLabel"))||(str == "System.Windows.Forms.CheckBox")) || str.StartsWith("Alririo.Empowering.eDataSecurity.Plugin") || str.StartsWith("EDS.Windows.Forms.")))
                 {
                     // Controls named with the cntl prefix keep their designer text.
-                    if (nextControl.Name.ToString().StartsWith("cntl") == false)
+                    if (nextControl.Name.StartsWith("cntl") == false)
                     {
-                        if ((((nextControl.Tag != null) && (nextControl.Name.ToString().Trim() != "")) && (nextControl.Tag.ToString().Trim() != "")))
+                        if ((((nextControl.Tag != null) && (nextControl.Name.Trim() != "")) && (nextControl.Tag.ToString().Trim() != "")))
                         {
-                            string str3 = "";
-                            bool INIPFileNotExist = false;
-                            INIPFileNotExist = get_INIValueForFormUsed(nextControl.Tag.ToString(), nextControl.Name.ToString(), ref str3);                            
+                            string caption = "";
+                            bool INIValueFound = get_INIValueForFormUsed(nextControl.Tag.ToString(), nextControl.Name, ref caption);                            
                             // Text is set even on failure, so the control then shows the NO INI
                             // marker.
-                            nextControl.Text = str3;                            
-                            if (INIPFileNotExist == false)
+                            nextControl.Text = caption;                            
+                            if (INIValueFound == false)
                                 INIReadFailed = true;
                         }
                     }

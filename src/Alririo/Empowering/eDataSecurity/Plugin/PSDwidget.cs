@@ -81,8 +81,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 					#region Manaul check TPM status
 					if (SysEnv.IsEncWithTPM())
 					{
-						Int32 TPMStatus = 0;
-						TPMStatus = (Int32)SysEnv.GetTPMStatus();
+						Int32 TPMStatus = (Int32)SysEnv.GetTPMStatus();
 						if (TPMStatus < 2)
 						{
 							ShowTPMmsgBox tpmDlg = new ShowTPMmsgBox();
@@ -457,13 +456,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 				this.mgrdPSDStatus.Checked=false;
 				this.mgrdPSDStatus.Text = iniFile.IniReadValue("eDSmanager", "lbStatusClose");	
 			}
-			uint tmpVolSize = this.PSD.PSDDiskAutolock / 60;
-			if(tmpVolSize == 0)
+			uint autoLockMinutes = this.PSD.PSDDiskAutolock / 60;
+			if(autoLockMinutes == 0)
 			{
 				btnAutoLockPeriod.Text = "Never";
 				return;
 			}
-			this.btnAutoLockPeriod.Text = tmpVolSize.ToString();
+			this.btnAutoLockPeriod.Text = autoLockMinutes.ToString();
 		}
 		#endregion
 		#region cmbxAutoLockPeriod_selectionChanged
@@ -520,7 +519,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 		#region LanguageUpdate
 		private void LanguageUpdate()
 		{
-			Alririo.Empowering.eDataSecurity.Plugin.IniFile ini=new Alririo.Empowering.eDataSecurity.Plugin.IniFile();
+			IniFile ini=new IniFile();
 			string ctrlName;
 			System.Windows.Forms.Control ctrl=this;
 			this.lbPSD.Text=ini.IniReadValue("eDSmanager", "lbPSD");
@@ -530,7 +529,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			
 			for(int i=0;i<=this.Controls.Count;i++)
 			{
-				ctrlName=ctrl.Name.ToString();
+				ctrlName=ctrl.Name;
 				if( ctrl.GetType().ToString()=="Alririo.Empowering.Windows.Forms.Button"||
 					ctrl.GetType().ToString()=="Alririo.Empowering.Windows.Forms.Label"||
 					ctrl.GetType().ToString()=="Alririo.Empowering.Windows.Forms.RadioButton"||
@@ -670,7 +669,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 							}
 							else
 							{
-								this.mng.SetAutoLock((uint)(Convert.ToUInt32(this.btnAutoLockPeriod.Text)*60));
+								this.mng.SetAutoLock(Convert.ToUInt32(this.btnAutoLockPeriod.Text)*60);
 							}
 						}
 						catch(CCheckException excp)
@@ -740,10 +739,10 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			if(this.noMove)//no drag
 			{
 				dragMutex.ReleaseMutex();//give up mutex
-				IntPtr WDW = FindWindow(null, "Alririo Empowering Technology");
-				if(WDW != IntPtr.Zero)
+				IntPtr hWnd = FindWindow(null, "Alririo Empowering Technology");
+				if(hWnd != IntPtr.Zero)
 				{
-					PostMessage(WDW, WM_ETFLAUNCH, 2000, 0);
+					PostMessage(hWnd, WM_ETFLAUNCH, eDSPlugin.ObserverEvent.PluginID, 0);
 				}
 				this.cleanUpDrag();
 			}

@@ -22,18 +22,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
 		public static PageMatrix Create()
 		{
-			PageMatrix result;
 			// Returns null instead of a panel when any readiness check fails; callers must handle
 			// null.
 			if (!PageMatrix.CreateVerify())
 			{
-				result = null;
+				return null;
 			}
-			else
-			{
-				result = new PageMatrix();
-			}
-			return result;
+			return new PageMatrix();
 		}
 
 		/// <summary>
@@ -47,7 +42,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			{
 				if (!ApFinder.IsRunning(ApFinder.AP.LOADER))
 				{
-					PluginException.ShowErrMsg(new IntPtr(0), 4, 10004u);
+					PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.LoaderCheck);
 					result = false;
 				}
 				else if (eDataSecurity.IsFirstRun())
@@ -68,12 +63,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 				}
 				else if (!eDataSecurity.IsKeyStoreExist())
 				{
-					PluginException.ShowErrMsg(IntPtr.Zero, 4, 10017u);
+					PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.KeyStoreNotExist);
 					result = false;
 				}
 				else if (!eDataSecurity.SetEnableFlag(true))
 				{
-					PluginException.ShowErrMsg(IntPtr.Zero, 4, 10012u);
+					PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.EnableFlag);
 					result = false;
 				}
 				else
@@ -108,8 +103,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 		/// </summary>
 		private FunctionButton AddFunction(FunctionButton fb)
 		{
-			((Control)fb).Click += new EventHandler(this.Page_Click);
-			((Component)fb).Disposed += new EventHandler(this.FunctionButton_Disposed);
+			fb.Click += new EventHandler(this.Page_Click);
+			fb.Disposed += new EventHandler(this.FunctionButton_Disposed);
 			base.Controls.Add(fb.Page);
 			this.FunBtnArray.Add(fb);
 			return fb;
@@ -184,7 +179,6 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 		/// </summary>
 		public bool Observer(Message Msg)
 		{
-			bool result;
 			try
 			{
 				foreach (FunctionButton functionButton in this.FunBtnArray)
@@ -194,13 +188,11 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 						functionButton.Page.Observer(Msg);
 					}
 				}
-				result = false;
 			}
 			catch
 			{
-				result = false;
 			}
-			return result;
+			return false;
 		}
 
 		private void UpdateEnable()
@@ -240,13 +232,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 			catch
 			{
 				// If setting the state fails, everything falls back to disabled.
-				bool enabled = false;
-				base.Enabled = enabled;
+				base.Enabled = false;
 				foreach (FunctionButton functionButton in this.FunBtnArray)
 				{
 					if (functionButton.Page != null)
 					{
-						((Control)functionButton.Page).Enabled = enabled;
+						functionButton.Page.Enabled = false;
 					}
 				}
 			}

@@ -191,7 +191,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     // Rounded up: 101 MB used of 1000 MB gives 10.1, reported as 11. With
                     // TotalSize 0 the double division yields NaN or infinity instead of throwing;
                     // the first clamp brings both to 100.
-                    double Percentage = Math.Ceiling((((double)UsedSize / (double)TotalSize) * 100));
+                    double Percentage = Math.Ceiling(((double)UsedSize / TotalSize) * 100);
                     if (Percentage > 100 || double.IsNaN(Percentage)) Percentage = 100;
                     if (Percentage < 0) Percentage = 0;
                     return Percentage;
@@ -344,8 +344,6 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             try
             {
                 string szTemp = "";
-
-                szTemp = "";
                 eDataSecurity.GetSetting(eDataSecurity.HT_ITEM_NAME.HT_PSD_TIMEOUT, ref szTemp);
                 if (szTemp.Length > 0)
                 {
@@ -416,9 +414,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 if ((!eDataSecurity.IsFirstRun())
                      && (!ApFinder.CheckEDSAllApRunning(IntPtr.Zero, ApFinder.CheckEnum.ManageRegistry)))
                 {
-                    int Result = refreshAllPSDInfoToRegistry();
-
-                    if (Result != 0)
+                    if (refreshAllPSDInfoToRegistry() != 0)
                     {
                         return false;
                     }
@@ -581,7 +577,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
             catch
             {
-                PluginException.ShowErrMsg(IntPtr.Zero, 0, 10014u);
+                PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.GenerateConfigINI);
                 return false;
             }
         }

@@ -11,7 +11,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// travels in wParam; 121 becomes message 0x0479.
         /// </summary>
         static readonly int WM_USER = 0x0400;
-        static readonly string windowsName = "eDSloader";
+        static readonly string loaderWindowName = "eDSloader";
         static readonly string eDSWindowsName = "Alririo eDataSecurity Management";
 
         static readonly string ALRIRIO_WINDOW_NAME = "Alririo Empowering Technology";
@@ -58,46 +58,44 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             try
             {
-                IntPtr hWnd = (IntPtr)0;
+                IntPtr hWnd = IntPtr.Zero;
 
                 // Up to 3 lookups 100 ms apart, about 300 ms at most, to allow for a loader whose
                 // window is still being created.
                 for (int i = 0; i < 3; i++)
                 {
-                    hWnd = FindWindow(null, windowsName);
-                    if (hWnd != (IntPtr)0)
+                    hWnd = FindWindow(null, loaderWindowName);
+                    if (hWnd != IntPtr.Zero)
                         break;
 
-                    hWnd = (IntPtr)0;
                     System.Threading.Thread.Sleep(100);
                 }
 
-                if (hWnd != (IntPtr)0)
+                if (hWnd != IntPtr.Zero)
                 {
-                    int p_id = -1;
                     // -1 is ASFW_ANY, letting any process, including the loader, take the
                     // foreground after handling the message.
-                    AllowSetForegroundWindow(p_id);
+                    AllowSetForegroundWindow(-1);
 
                     // Send blocks until the loader handles the message; Post returns at once and
                     // only reports failure to queue it.
                     if (nk == NotifyKind.Send)
                     {
                         //等待對方接收完畢
-                        SendMessage(hWnd, WM_USER + (int)na, (IntPtr)na, (IntPtr)0);
+                        SendMessage(hWnd, WM_USER + (int)na, (IntPtr)na, IntPtr.Zero);
                     }
 
                     if (nk == NotifyKind.Post)
                     {
                         //傳給對方之後立即返回
-                        if (!(PostMessage(hWnd, WM_USER + (int)na, (IntPtr)na, (IntPtr)0)))
-                            PluginException.ShowErrMsg(new IntPtr(0), 0, (uint)PluginException.ErrType.Notify_eDSLoader);
+                        if (!PostMessage(hWnd, WM_USER + (int)na, (IntPtr)na, IntPtr.Zero))
+                            PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.Notify_eDSLoader);
                     }
                 }
                 else
                 {
                     // The loader window was not found after all retries.
-                    PluginException.ShowErrMsg(new IntPtr(0), 0, (uint)PluginException.ErrType.FindWindow);
+                    PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.FindWindow);
                 }
             }
             catch
@@ -111,7 +109,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         public static bool Invoke_eDSWindows()
         {
             IntPtr hWnd = FindWindow(null, eDSWindowsName);
-            if (hWnd != (IntPtr)0)
+            if (hWnd != IntPtr.Zero)
             {
                 SetForegroundWindow(hWnd);
                 return true;
@@ -127,7 +125,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             try
             {
-                PostMessageToETF((WM_USER + 1283),
+                PostMessageToETF(eDSPlugin.ObserverEvent.ETFOpenID,
                     eDSPluginID);
             }
             catch
@@ -142,7 +140,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             try
             {
-                PostMessageToETF((WM_USER + 1284),
+                PostMessageToETF(eDSPlugin.ObserverEvent.ETFCloseID,
                     eDSPluginID);
             }
             catch
@@ -155,7 +153,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             // If the window is not found the handle is zero, and posting to zero queues to this
             // thread, so the request quietly has no effect.
             IntPtr hWnd = FindWindow(null, ALRIRIO_WINDOW_NAME);
-            PostMessage(hWnd, Msg, PluginID, (IntPtr)0);
+            PostMessage(hWnd, Msg, PluginID, IntPtr.Zero);
         }
 
         /// <summary>

@@ -177,7 +177,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 }
                 catch
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, 4, 10003u);
+                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.Tooltip);
                     return "PersonalSecureDisk Disabled";
                 }
             }
@@ -282,21 +282,19 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// </summary>
         private void UpdateToolTip()
         {
-            string tmp = "";
+            string toolTip = PluginInfo.GetToolTip();
 
-            tmp = PluginInfo.GetToolTip();
-
-            if (tmp != this.Tooltip) 
+            if (toolTip != this.Tooltip) 
             {
-                PluginInfo.Tooltip = tmp;
+                PluginInfo.Tooltip = toolTip;
                 this.UpdateStatus(Component.Tooltip);
             }
 
             Thread.Sleep(500);
 
-            if (tmp != this.Tooltip)
+            if (toolTip != this.Tooltip)
             {
-                PluginInfo.Tooltip = tmp;
+                PluginInfo.Tooltip = toolTip;
                 this.UpdateStatus(Component.Tooltip);
             }
         }
@@ -305,17 +303,17 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// Raises OnUpdateApp with this plugin's ID and a one-element list naming what changed.
         /// Without subscribers nothing happens, and exceptions from handlers are swallowed.
         /// </summary>
-        private void UpdateStatus(Alririo.Empowering.Framework.Interface.Component cp)
+        private void UpdateStatus(Component cp)
         {
             try
             {
-                if (c != null)
+                if (UpdateAppHandler != null)
                 {
-                    Alririo.Empowering.Framework.Interface.UpdateEventArgs args = new Alririo.Empowering.Framework.Interface.UpdateEventArgs();
+                    UpdateEventArgs args = new UpdateEventArgs();
                     args.ID = this.ID;
-                    args.UpdateObjects = new Collection<Alririo.Empowering.Framework.Interface.Component>();
+                    args.UpdateObjects = new Collection<Component>();
                     args.UpdateObjects.Add(cp);
-                    c.Invoke(this, args);
+                    UpdateAppHandler.Invoke(this, args);
                 }
             }
             catch 
@@ -454,25 +452,23 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
                 if ( null == PSD && null == PluginInfo )
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, 0, 10015u);
+                    PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.eDSPlugin_ctor);
                     return false;
                 }
                 else
                 {
                     if (!PSD.StartMonitor(new EventHandler(PSDChanged)))
                     {
-                        PluginException.ShowErrMsg(IntPtr.Zero, 0, 10015u);
+                        PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.eDSPlugin_ctor);
                         return false;
                     }
                 }
 
                 // Singleton keeps the first filter it builds, so every later call returns this
                 // same instance.
-                eDSPluginFilter.PublicMessage pm = new eDSPluginFilter.PublicMessage(Observer);
-                Application.AddMessageFilter(eDSPluginFilter.Singleton(pm));
+                Application.AddMessageFilter(eDSPluginFilter.Singleton(Observer));
 
-                bool r = ApFinder.IsRunning(ApFinder.AP.LOADER);
-                PluginInfo.Ready = r;
+                PluginInfo.Ready = ApFinder.IsRunning(ApFinder.AP.LOADER);
 
                 return true;
             }
@@ -513,14 +509,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             try
             {
-                string helpFile = "";
-                string s = eDataSecurity.GetInstalledDir();
+                string installedDir = eDataSecurity.GetInstalledDir();
                 string language = eDataSecurity.GetSysDefLang();
-                helpFile = s + "help\\eDataSecurity_" + language + ".chm";
+                string helpFile = installedDir + "help\\eDataSecurity_" + language + ".chm";
 
                 if (!File.Exists(helpFile))
                 {
-                    helpFile = s + "help\\eDataSecurity_EN.chm";
+                    helpFile = installedDir + "help\\eDataSecurity_EN.chm";
                     if (!File.Exists(helpFile))
                     {
                         PluginException.ShowINIError();
@@ -532,7 +527,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
             catch
             {
-                PluginException.ShowErrMsg(IntPtr.Zero, 0, 10013u);
+                PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.LaunchHelp);
             }
         }
         #endregion
@@ -541,15 +536,15 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// Backing delegate for OnUpdateApp; the add and remove accessors are synchronized on this
         /// instance, and UpdateStatus invokes it.
         /// </summary>
-        private IPluginDelegates.UpdateHandler c;
+        private IPluginDelegates.UpdateHandler UpdateAppHandler;
 
         public event IPluginDelegates.UpdateHandler OnUpdateApp
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { c += value; }
+            add { UpdateAppHandler += value; }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { c -= value; }
+            remove { UpdateAppHandler -= value; }
         }
         
         /// <summary>
@@ -560,7 +555,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             private readonly PublicMessage PublicMsg;
             
-            private static volatile eDSPluginFilter _this = null;
+            private static volatile eDSPluginFilter _instance = null;
             private static volatile Object LockObj = new Object();
 
             /// <summary>
@@ -569,17 +564,17 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             /// </summary>
             public static eDSPluginFilter Singleton(PublicMessage _PublicMsg)
             {
-                if (_this == null)
+                if (_instance == null)
                 {
                     lock (LockObj)
                     {
-                        if (_this == null)
+                        if (_instance == null)
                         {
-                            _this = new eDSPluginFilter(_PublicMsg);
+                            _instance = new eDSPluginFilter(_PublicMsg);
                         }
                     }
                 }
-                return _this;
+                return _instance;
             }
 
             private eDSPluginFilter()

@@ -23,8 +23,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 	internal sealed class eDataSecurity
 	{
         /// <summary>
-        /// Native calls report 0 for success, and the helpers below also compare against the
-        /// literals 0 and 1, so these two values are relied on throughout.
+        /// Native calls report 0 for success, and the helpers below return and compare against
+        /// these two values throughout.
         /// </summary>
         public const uint HT_Success = 0;
         public const uint HT_Error = 1;
@@ -198,13 +198,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 int ItemValueLen = MAX_ITEM_VALUE_LEN;
                 uint ret = HT_ReadINIFileW((uint)ItemName, SBItemValue, ref ItemValueLen);
                 if (ret != HT_Success)
-                    return 1;
+                    return HT_Error;
                 ItemValue = SBItemValue.ToString();
                 return HT_Success;
             }
             catch
             {
-                return 1;
+                return HT_Error;
             }
         }
 
@@ -237,7 +237,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 string firstRun = "";
                 uint ret = GetSetting(HT_ITEM_NAME.HT_FIRST_SETUP, ref firstRun);
-                if (ret == 1)
+                if (ret == HT_Error)
                 {
                     return true;
                 }
@@ -270,7 +270,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 uint ccpsdStatus = 0;
                 uint ret = HT_QueryCCPSDStatus(ref ccpsdStatus);
-                if (ret != 0)
+                if (ret != HT_Success)
                 {
                     return false;
                 }
@@ -300,7 +300,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 uint psdStartupStatus = 0;
                 uint ret = HT_QueryPSDStatusAsStartup(ref psdStartupStatus);
-                if (ret != 0)
+                if (ret != HT_Success)
                 {
                     return false;
                 }
@@ -336,7 +336,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             {
                 StringBuilder pathName = new StringBuilder(MAX_ITEM_VALUE_LEN);
                 uint ret = HT_GetPSDDiskFilePathW(pathName);
-                if (ret != 0)
+                if (ret != HT_Success)
                 {
                     return false;
                 }
@@ -394,7 +394,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         public static bool IsEncWithTPM()
         {
             string encWithTPM = "";
-            if (GetSetting(HT_ITEM_NAME.HT_ENC_WITH_TPM, ref encWithTPM) == 1)
+            if (GetSetting(HT_ITEM_NAME.HT_ENC_WITH_TPM, ref encWithTPM) == HT_Error)
             {
                 return false;
             }
@@ -438,7 +438,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             string tempDir = "";
             uint ret = GetSetting(HT_ITEM_NAME.HT_SYSTEM_DIR, ref tempDir);
-            if (ret == 0)
+            if (ret == HT_Success)
             {
                 if ((tempDir.Length >= 1) && (!tempDir.EndsWith("\\")))
                     tempDir = tempDir + '\\';
@@ -458,7 +458,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             string SN = "";
             uint ret = GetSetting(HT_ITEM_NAME.HT_PRODUCT_SERIAL_NUM, ref SN);
-            if (ret == 0)
+            if (ret == HT_Success)
             {
                 return SN;
             }
@@ -504,7 +504,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             string ModulePath = InstalledDir + ApFileName;
             if (!File.Exists(ModulePath))
             {
-                PluginException.ShowErrMsg(Handle, 4, 10008u);
+                PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.FileNotExists);
                 return;
             }
 
@@ -517,7 +517,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 // CloseETFWindow below still runs.
                 if (!MyProcess.Start())
                 {
-                    PluginException.ShowErrMsg(Handle, 0, 10009u);
+                    PluginException.ShowErrMsg(Handle, 0, (uint)PluginException.ErrType.ProcessStart);
                 }
                 MyProcess.Dispose();
 
@@ -530,7 +530,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
             catch
             {
-                PluginException.ShowErrMsg(Handle, 0, 10009u);
+                PluginException.ShowErrMsg(Handle, 0, (uint)PluginException.ErrType.ProcessStart);
             }
         }
         
@@ -568,7 +568,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
             catch
             {
-                return 1;
+                return HT_Error;
             }
         }
 
@@ -597,8 +597,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         {
             try
             {
-                uint ret = 0;
-                return HT_IsLangINIFileExistsEX(ret);
+                return HT_IsLangINIFileExistsEX(0);
             }
             catch
             {
@@ -615,7 +614,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             try
             {
                 StringBuilder pathName = new StringBuilder(MAX_ITEM_VALUE_LEN);
-                uint ret = HT_GetPSDDiskFilePathW(pathName);
+                HT_GetPSDDiskFilePathW(pathName);
                 if (pathName.Length > 0)
                 {
                     return pathName.ToString();

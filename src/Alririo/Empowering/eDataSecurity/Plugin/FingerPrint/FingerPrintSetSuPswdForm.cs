@@ -122,7 +122,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.FingerPrint
         {
             var ini = new IniFile();
 
-            String Name = "";
+            String controlName = "";
             String StrValue = "";
 
 
@@ -133,7 +133,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.FingerPrint
             // child controls.
             for (int i = 0; i <= Controls.Count; i++)
             {
-                Name = readControl.Name.ToString();
+                controlName = readControl.Name;
 
                 // Types are compared by their exact full names, so the text box, the picture boxes
                 // and any derived classes keep their texts.
@@ -141,13 +141,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin.FingerPrint
                     readControl.GetType().ToString() == "Alririo.Empowering.Windows.Forms.Label" ||
                     readControl.GetType().ToString() == "System.Windows.Forms.Label")
                 {
-                    StrValue = ini.IniReadValue("COMMON", Name);
+                    StrValue = ini.IniReadValue("COMMON", controlName);
                     if (StrValue == "")
                     {
-                        StrValue = ini.IniReadValue("eDSmanager", Name);
+                        StrValue = ini.IniReadValue("eDSmanager", controlName);
                         if (StrValue == "")
                         {
-                            StrValue = ini.IniReadValue("FingerPrint", Name);
+                            StrValue = ini.IniReadValue("FingerPrint", controlName);
                             if (StrValue != "")
                             {
                                 readControl.Text = StrValue;
