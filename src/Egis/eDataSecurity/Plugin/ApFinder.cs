@@ -49,13 +49,13 @@ namespace Egis.eDataSecurity.Plugin
                     && ApFinder.IsRunning(ApFinder.AP.FES_BOTH))
                 {
                     if ((ce & CheckEnum.ShowErr) != 0)
-                        Egis.eDataSecurity.Plugin.PluginException.ShowErrMsg(IntPtr.Zero, 6010, 10010);
+                        PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.OTHER_AP_RUNNING, (uint)PluginException.ErrType.ApCheck);
                     return true;
                 }
 
                 // Collects every manage-related hit, so the message below appears at most once
                 // even when several sources match.
-                bool bRuningBec_ERROR_RLD_FAIL = false;
+                bool isRunning = false;
 
                 // Check Register Manage AP
                 if ((ce & CheckEnum.ManageRegistry) != 0)
@@ -63,20 +63,20 @@ namespace Egis.eDataSecurity.Plugin
                     // The registry checks run even when the process check is not selected.
                     // BothManage selects both.
                     if (Egis.eDataSecurity.Plugin.SysEnv.IsCCSPInProgress())
-                        bRuningBec_ERROR_RLD_FAIL = true;
+                        isRunning = true;
                     if (Egis.eDataSecurity.Plugin.SysEnv.IsCCPSDInProgress())
-                        bRuningBec_ERROR_RLD_FAIL = true;
+                        isRunning = true;
                 }
                 // Check Manage AP
                 if ((ce & CheckEnum.Manage) != 0
                     && ApFinder.IsRunning(ApFinder.AP.CCPSD | ApFinder.AP.CSP | ApFinder.AP.RF | ApFinder.AP.SCPRF))
-                    bRuningBec_ERROR_RLD_FAIL = true;
+                    isRunning = true;
 
                 // Message 1 is tied to Handle, while the FES message above uses IntPtr.Zero.
-                if (bRuningBec_ERROR_RLD_FAIL && (ce & CheckEnum.ShowErr) != 0)
-                    PluginException.ShowErrMsg(Handle, 1, 10010);
+                if (isRunning && (ce & CheckEnum.ShowErr) != 0)
+                    PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.MANAGER_RUNNING, (uint)PluginException.ErrType.ApCheck);
 
-                return bRuningBec_ERROR_RLD_FAIL;
+                return isRunning;
             }
             catch
             {

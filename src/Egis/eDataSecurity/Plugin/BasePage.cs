@@ -20,7 +20,6 @@ namespace Egis.eDataSecurity.Plugin
 			base.Dispose( disposing );
 		}
 
-        /* Designer 소스 - InitializeComponent @ BasePage */
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{

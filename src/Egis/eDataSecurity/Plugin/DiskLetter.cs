@@ -28,9 +28,9 @@ namespace Egis.eDataSecurity.Plugin
 
             try
             {
-                DriveInfo[] _drv = DriveInfo.GetDrives();
+                DriveInfo[] drives = DriveInfo.GetDrives();
 
-                if (_drv.Length > 0)
+                if (drives.Length > 0)
                 {
                     // The caller's collection is cleared only when at least one drive exists; with
                     // no drives it keeps its old contents and the method still returns true.
@@ -41,7 +41,7 @@ namespace Egis.eDataSecurity.Plugin
                     // sysenv.dll을 사용하는 HT_ISUSB_FixHardDisk 함수는 USB 디스크를 Fix하드로 인식하므로 제외시킴.
 
                     StringCollection usbDisks = this.getLogicalUsbDisks();
-                    foreach (DriveInfo d in _drv)
+                    foreach (DriveInfo d in drives)
                     {
                         if (d.IsReady == true && d.Name != disk.DiskLetter && d.DriveType == DriveType.Fixed)
                         {

@@ -98,7 +98,6 @@ namespace Egis.eDataSecurity.Plugin
 
     }
 
-    //MainUI_Legacy
     public static PageMatrix Create(Form Frm)
     {
       // Create returns null when any check fails, so callers must handle a null view.
@@ -121,7 +120,7 @@ namespace Egis.eDataSecurity.Plugin
         // Verify ap_settingbackup is running
         if( !ApFinder.IsLoaderRunning() )
         {
-          PluginException.ShowErrMsg( new System.IntPtr( 0 ), (int)PluginException.MsgMap.REBOOT_AND_REINATALL, 10004 );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.LoaderCheck );
           return false;
         }
 
@@ -141,15 +140,14 @@ namespace Egis.eDataSecurity.Plugin
 
         // A true result here ends creation. The flags ask the check to show its own error and to
         // manage the registry.
-        bool EDSAllAp = ApFinder.CheckEDSAllApRunning( System.IntPtr.Zero, ApFinder.CheckEnum.ShowErr | ApFinder.CheckEnum.ManageRegistry );
-        if( EDSAllAp == true ) 
+        if( ApFinder.CheckEDSAllApRunning( System.IntPtr.Zero, ApFinder.CheckEnum.ShowErr | ApFinder.CheckEnum.ManageRegistry ) ) 
         {
           return false;
         }
 
         if( false == SysEnv.IsKeyStoreExist() )
         {
-          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, 10017 );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.KeyStoreNotExist );
           return false;
         }
 
@@ -171,7 +169,7 @@ namespace Egis.eDataSecurity.Plugin
 
         if( !SysEnv.SetEnableFlag( true ) )
         {
-          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, 10012 );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.EnableFlag );
           return false;
         }
 
@@ -476,7 +474,6 @@ namespace Egis.eDataSecurity.Plugin
       }
     }
 
-    //Banner_Legacy
     private void Banner_MouseEnter( object sender, EventArgs e )
     {
       // Entering and leaving the banner swap between two images.
@@ -723,7 +720,6 @@ namespace Egis.eDataSecurity.Plugin
       OpenWebPage( HiEgis_WebAddress );
     }
 
-    //HiEgis_OpenWebPage
     private void OpenWebPage( string HyperLink )
     {
       try
@@ -753,8 +749,7 @@ namespace Egis.eDataSecurity.Plugin
     {
       get
       {
-        IETFModel.Series Model = IETFModel.Series.v30;
-        return Model;
+        return IETFModel.Series.v30;
       }
     }
 

@@ -789,7 +789,7 @@ namespace Egis.eDataSecurity.Plugin
             {
                 // Any failure while converting, deleting or writing shows error 10014 with no
                 // owner window and returns false.
-                PluginException.ShowErrMsg(IntPtr.Zero, 0, 10014);
+                PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.GenerateConfigINI);
                 Result = false;
             }
             return Result;

@@ -82,7 +82,7 @@ namespace Egis.eDataSecurity.Plugin
             {
                 ETFWnd = FindWindow(null, ALRIRIO_WINDOW_NAME);
             }
-            PostMessage(ETFWnd, Msg, PluginID, new IntPtr(0));
+            PostMessage(ETFWnd, Msg, PluginID, IntPtr.Zero);
         }
         #endregion Public Function
 

@@ -148,7 +148,7 @@ namespace Egis.eDataSecurity.Plugin
             cboAutoClose.SelectedIndex = 0;
             cboAutoCloseUpdata = false;
             cboAutoClose.Enabled = false;
-            UpdataLaryout();
+            UpdateLayout();
         }
         private void UpdataStatus(bool Status, int Timeout)
         {
@@ -195,7 +195,7 @@ namespace Egis.eDataSecurity.Plugin
             // never changes the stored setting.
             cboAutoClose.SelectedIndex = PSD.GetAutoCloseTimeIndex();
             cboAutoCloseUpdata = false;
-            UpdataLaryout();
+            UpdateLayout();
         }
         private void GetFullWidth(Control Ctl, ref int FullWidth)
         {
@@ -204,7 +204,7 @@ namespace Egis.eDataSecurity.Plugin
                 FullWidth = Ctl.Width + WidthGap * 2;
             }
         }
-        private void UpdataLaryout()
+        private void UpdateLayout()
         {
             // The width starts at 110 and becomes the widest control plus 20 on each side. For
             // example, the 170-pixel minimum of the button and combo box gives 210.
@@ -215,7 +215,7 @@ namespace Egis.eDataSecurity.Plugin
             GetFullWidth(this.lbAutoClose, ref mFullWidth);
             GetFullWidth(this.cboAutoClose, ref mFullWidth);
             this.Width = mFullWidth;
-            CentetControl();
+            CenterControls();
             // Centering alone can still leave the status or auto-close label too close to the
             // right edge, so the form grows in 20-pixel steps and re-centers until both have a
             // 20-pixel margin. The loop stops once the width reaches 640 even if the margin is
@@ -223,14 +223,14 @@ namespace Egis.eDataSecurity.Plugin
             while ((this.Width - PSDStatus.Right) < WidthGap || (this.Width - lbAutoClose.Right) < WidthGap)
             {
                 this.Width += WidthGap;
-                CentetControl();
+                CenterControls();
                 if (this.Width >= 640)
                 {
                     break;
                 }
             }
         }
-        private void CentetControl()
+        private void CenterControls()
         {
             this.lbEDSProduct.Left = (this.Width - lbEDSProduct.Width) / 2;
             PSDAction.Left = (this.Width - PSDAction.Width) / 2;
@@ -271,7 +271,7 @@ namespace Egis.eDataSecurity.Plugin
                     // When a management app is running, the change is refused and the view is
                     // refreshed, so the combo box shows the stored time again instead of the
                     // rejected choice.
-                    PluginException.ShowErrMsg(this.Handle, 1, 10010);
+                    PluginException.ShowErrMsg(this.Handle, (int)PluginException.MsgMap.MANAGER_RUNNING, (uint)PluginException.ErrType.ApCheck);
                     UpdataStatus(PSD.Open, PSD.AutoCloseTime);
                 }
             }

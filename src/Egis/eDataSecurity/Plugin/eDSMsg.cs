@@ -27,17 +27,17 @@ namespace Egis.eDataSecurity.Plugin
         /// <summary>
         ///     Notify that eTF is open
         /// </summary>
-        public static readonly int ETFOpenID = WM_USER + 647 + 636;
+        public static readonly int ETFOpenID = WM_USER + 1283;
 
         /// <summary>
         ///     Notify that eTF is closed
         /// </summary>
-        public static readonly int ETFCloseID = WM_USER + 647 + 637;
+        public static readonly int ETFCloseID = WM_USER + 1284;
 
         /// <summary>
         ///     Focus back to the mngr
         /// </summary>
-        public static readonly int EDSFocusID = WM_USER + 647 + 638;
+        public static readonly int EDSFocusID = WM_USER + 1285;
 
         /// <summary>
         /// The window handle is zero, so EqualsMsg compares only Msg, WParam and LParam.
