@@ -10,7 +10,7 @@ namespace Egis.eDataSecurity.Plugin
     public partial class OptionPackIntro : eDSDialog
     {
         private Graphics	MainPanelGraphics;
-        private int ImageNo = -1;
+        private int lastImageNo = -1;
 
         public OptionPackIntro()
         {
@@ -41,14 +41,14 @@ namespace Egis.eDataSecurity.Plugin
         /// Draws only when the number differs from the one last drawn, so moving within one area
         /// repaints once. Before Load sets MainPanelGraphics, calls draw nothing.
         /// </summary>
-        private void DrawStrategy(int No, Image i)
+        private void DrawStrategy(int imageNo, Image image)
         {
-            if (MainPanelGraphics != null && No != ImageNo)
+            if (MainPanelGraphics != null && imageNo != lastImageNo)
             {
-                MainPanelGraphics.DrawImage(i, 0, 0, i.Width, i.Height);
-                ImageNo = No;
+                MainPanelGraphics.DrawImage(image, 0, 0, image.Width, image.Height);
+                lastImageNo = imageNo;
             }
-            i.Dispose();
+            image.Dispose();
         }
 
         private void OptionPackIntro_Load(object sender, EventArgs e)
@@ -103,12 +103,12 @@ namespace Egis.eDataSecurity.Plugin
         /// matches both; the earlier check in MainPanel_MouseMove wins. The picture boxes are
         /// hidden but their bounds still define the areas.
         /// </summary>
-        private bool MouseDetect(MouseEventArgs e, Control Ctl, int ImageNo, Image i) {
+        private bool MouseDetect(MouseEventArgs e, Control Ctl, int imageNo, Image image) {
             if (e.X >= Ctl.Left && e.Y >= Ctl.Top && e.X <= Ctl.Left + Ctl.Width && e.Y <= Ctl.Top + Ctl.Height) {
-                DrawStrategy(ImageNo, i);
+                DrawStrategy(imageNo, image);
                 return true;
             }
-            i.Dispose();
+            image.Dispose();
             return false;
         }
     }

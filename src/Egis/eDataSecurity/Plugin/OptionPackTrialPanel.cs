@@ -52,29 +52,28 @@ namespace Egis.eDataSecurity.Plugin
             else
             {
                 // 標準模式 可使用 OptionPack 直覺式說明 
-                AxShockwaveFlash f = null;
+                AxShockwaveFlash flash = null;
                 UserControl userControl = null;
-                string movie = "";
                 try
                 {
                     // The tutorial movie must exist under the install's tutorial folder; when it
                     // is absent the throw jumps to the catch, which leaves the static picFlash
                     // picture showing.
-                    movie = CPlatformInvoke.GetBaseDir() + @"\tutorial\Op_Welcome.swf";
+                    string movie = CPlatformInvoke.GetBaseDir() + @"\tutorial\Op_Welcome.swf";
                     if (!File.Exists(movie))
                     {
                         throw new NullReferenceException();
                     }
 
-                    f = new AxShockwaveFlash();
-                    f.Visible = true;
-                    f.Enabled = true;
-                    f.Location = new System.Drawing.Point(0, 0);
+                    flash = new AxShockwaveFlash();
+                    flash.Visible = true;
+                    flash.Enabled = true;
+                    flash.Location = new System.Drawing.Point(0, 0);
                     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionPackTrialPanel));
                     // The ActiveX state comes from the designer resource of this class; assigning
                     // it before the control joins the page lets the Flash control initialise from
                     // that saved state.
-                    f.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axShockwaveFlash1.OcxState")));
+                    flash.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axShockwaveFlash1.OcxState")));
 
                     // DevSkin do not support Shockwave.
                     // So, must explicity specify system font to preserve the Chinese / Japanese Font... etc.
@@ -94,29 +93,29 @@ namespace Egis.eDataSecurity.Plugin
                     this.Controls.Add(userControl);
                     // The Flash control sits inside its own UserControl so it gets the system font
                     // set above rather than the skinned font of this page.
-                    userControl.Controls.Add(f);
+                    userControl.Controls.Add(flash);
                     // Movie is set only after the control has a parent, and Play follows, so the
                     // animation starts once it is on the page.
-                    f.Movie = movie;
-                    f.Play();
+                    flash.Movie = movie;
+                    flash.Play();
                     // Adjust Usercontrol size
-                    f.Size = new System.Drawing.Size(300, 180);
+                    flash.Size = new System.Drawing.Size(300, 180);
                     // The host is sized last to match the Flash control, 300 by 180, the same size
                     // as the static picture it covers.
-                    userControl.Size = f.Size;      // at last
+                    userControl.Size = flash.Size;      // at last
 
                     CReadINI ini = new CReadINI();
                     // Each caption in the movie is filled from the INI file, so the animation
                     // shows localized product names; keys come from the OptionPack and Flash
                     // sections.
-                    f.SetVariable("Monitor_IM.lbIMProduct", ini.iniReadVal("OptionPack", "lbIMProduct"));
-                    f.SetVariable("Monitor_SecIM.flbEISecureIM", ini.iniReadVal("Flash", "flbEISecureIM"));
-                    f.SetVariable("Monitor_WebMail.lbWebMailProduct", ini.iniReadVal("OptionPack", "lbWebMailProduct"));
-                    f.SetVariable("Monitor_SecWebMail.flbEISecureWebMail", ini.iniReadVal("Flash", "flbEISecureWebMail"));
-                    f.SetVariable("Monitor_DEM.lbDesktopMailProduct", ini.iniReadVal("OptionPack", "lbDesktopMailProduct"));
-                    f.SetVariable("Monitor_SecDEM.flbEISecureDesktopEmail", ini.iniReadVal("Flash", "flbEISecureDesktopEmail"));
-                    f.SetVariable("Monitor_DST.lbDesktopSearchProduct", ini.iniReadVal("OptionPack", "lbDesktopSearchProduct"));
-                    f.SetVariable("Monitor_SecDST.flbEISecureDST", ini.iniReadVal("Flash", "flbEISecureDST"));
+                    flash.SetVariable("Monitor_IM.lbIMProduct", ini.iniReadVal("OptionPack", "lbIMProduct"));
+                    flash.SetVariable("Monitor_SecIM.flbEISecureIM", ini.iniReadVal("Flash", "flbEISecureIM"));
+                    flash.SetVariable("Monitor_WebMail.lbWebMailProduct", ini.iniReadVal("OptionPack", "lbWebMailProduct"));
+                    flash.SetVariable("Monitor_SecWebMail.flbEISecureWebMail", ini.iniReadVal("Flash", "flbEISecureWebMail"));
+                    flash.SetVariable("Monitor_DEM.lbDesktopMailProduct", ini.iniReadVal("OptionPack", "lbDesktopMailProduct"));
+                    flash.SetVariable("Monitor_SecDEM.flbEISecureDesktopEmail", ini.iniReadVal("Flash", "flbEISecureDesktopEmail"));
+                    flash.SetVariable("Monitor_DST.lbDesktopSearchProduct", ini.iniReadVal("OptionPack", "lbDesktopSearchProduct"));
+                    flash.SetVariable("Monitor_SecDST.flbEISecureDST", ini.iniReadVal("Flash", "flbEISecureDST"));
 
                     // 沒有遇到 Exception, 則隱藏舊的 picFlash
                     picFlash.Visible = false;
@@ -126,11 +125,11 @@ namespace Egis.eDataSecurity.Plugin
                     // Undoes a partial setup so nothing half-built stays on the page: any control
                     // already created is hidden and taken off this page, then the static picture
                     // is shown.
-                    if (f != null)
+                    if (flash != null)
                     {
-                        f.Visible = false;
-                        if (this.Controls.Contains(f))
-                            this.Controls.Remove(f);
+                        flash.Visible = false;
+                        if (this.Controls.Contains(flash))
+                            this.Controls.Remove(flash);
                     }
                     if (userControl != null)
                     {

@@ -516,7 +516,7 @@ namespace Egis.eDataSecurity.Plugin
         //
         // initialize UI
         //
-        private bool UpdateUI(UpdateKind UpdateFlag)
+        private bool UpdateUI(UpdateKind Kind)
         {
             lock (LockObject)
             {
@@ -530,12 +530,12 @@ namespace Egis.eDataSecurity.Plugin
                     this.UpdateFlag = true;
 
                     // create property
-                    if ((UpdateFlag & UpdateKind.ReloadPSD) != 0)
+                    if ((Kind & UpdateKind.ReloadPSD) != 0)
                     {
                         PSD.Reload();
                     }
 
-                    if ((UpdateFlag & UpdateKind.RefreshPSD) != 0)
+                    if ((Kind & UpdateKind.RefreshPSD) != 0)
                     {
                         PSD.Refresh();
                     }
@@ -569,7 +569,7 @@ namespace Egis.eDataSecurity.Plugin
                         cmbxPhysicalDisk.Items.AddRange(lsNewList);
                     }
 
-                    if ((UpdateFlag & UpdateKind.EnablePage) != 0)
+                    if ((Kind & UpdateKind.EnablePage) != 0)
                     {
                         this.Enabled = true;
                     }
@@ -631,11 +631,10 @@ namespace Egis.eDataSecurity.Plugin
         {
             if (UpdateFlag)
             {
-                DateTime Now = DateTime.Now;
                 // The threshold of 90000000 ticks is 9 seconds, since one tick is 100 ns. While
                 // UpdateUI is filling controls, the change events it raises are ignored; after 9
                 // seconds a stale UpdateFlag is dropped so user edits are checked again.
-                if (Now.Ticks - UpdateTime > 90000000)
+                if (DateTime.Now.Ticks - UpdateTime > 90000000)
                 {
                     UpdateFlag = false;
                 }

@@ -243,7 +243,7 @@ namespace Egis.eDataSecurity.Plugin
                     // Rounds up: 1 MB used of 3 MB is 33.3 and is shown as 34. When both sizes are
                     // 0, the double division yields NaN rather than throwing, and the first clamp
                     // turns it into 100.
-                    double Percentage = Math.Ceiling((double)UsedSize / (double)TotalSize * 100);
+                    double Percentage = Math.Ceiling((double)UsedSize / TotalSize * 100);
                     if (Percentage > 100 || double.IsNaN(Percentage))
                         Percentage = 100;
                     if (Percentage < 0)
@@ -414,14 +414,14 @@ namespace Egis.eDataSecurity.Plugin
         {
             try
             {
-                string File = String.Empty;
+                string FileName = String.Empty;
                 if (IsTempPSD)
-                    File = TEMP_PSD_FILE_NAME;
+                    FileName = TEMP_PSD_FILE_NAME;
                 else
-                    File = PSD_FILE_NAME;
+                    FileName = PSD_FILE_NAME;
                 // Letter must already end with a backslash, as VMDFLetter does: D:\ with IsTempPSD
                 // false gives D:\Egis_Drive\eDS_PSD_drive.vmdf.
-                return Letter + "Egis_Drive\\" + File;
+                return Letter + "Egis_Drive\\" + FileName;
             }
             catch (Exception ex)
             {
@@ -444,8 +444,6 @@ namespace Egis.eDataSecurity.Plugin
                 // Each setting is read into a cleared buffer. An empty result leaves the matching
                 // field at its previous value rather than resetting it.
                 string SettingValue = "";
-
-                SettingValue = "";
                 SysEnv.GetSetting(SysEnv.HT_ITEM_NAME.HT_PSD_TIMEOUT, ref SettingValue);
                 // Convert.ToInt32 throws on non-numeric text. The catch then returns false, but
                 // fields assigned before the failing one keep their new values.
@@ -508,7 +506,6 @@ namespace Egis.eDataSecurity.Plugin
                 // values are already stored.
                 if (SysEnv.IsFirstRun() == false && ApFinder.CheckEDSAllApRunning(IntPtr.Zero, ApFinder.CheckEnum.ManageRegistry) == false)
                 {
-                    int Result = 0;
                     SysEnv.TPMStatus status = SysEnv.GetTPMStatus();
                     // With a TPM installed, the native refresh runs only when the TPM is ready;
                     // otherwise it is skipped without failing. Without a TPM it always runs.
@@ -516,10 +513,9 @@ namespace Egis.eDataSecurity.Plugin
                     {
                         if (SysEnv.IsTPMReady())
                         {
-                            Result = RefreshAllPSDInfoToRegistry();
                             // A nonzero result returns false before Refresh, so the cached fields
                             // keep their old values.
-                            if (Result != 0)
+                            if (RefreshAllPSDInfoToRegistry() != 0)
                             {
                                 return false;
                             }
@@ -527,8 +523,7 @@ namespace Egis.eDataSecurity.Plugin
                     }
                     else
                     {
-                        Result = RefreshAllPSDInfoToRegistry();
-                        if (Result != 0)
+                        if (RefreshAllPSDInfoToRegistry() != 0)
                         {
                             return false;
                         }
@@ -565,8 +560,7 @@ namespace Egis.eDataSecurity.Plugin
                                    ApFinder.AP.FES_DECRYPTION |
                                    ApFinder.AP.TBMNGR))
             {
-                Dialog dlg = null;
-                dlg = new MessageForm(null, "lbWarnTitle", "COMMON", "err_6010", "ERROR", tagICONTYPE.SHITEM_ERROR, tagBUTTON.Accept);
+                Dialog dlg = new MessageForm(null, "lbWarnTitle", "COMMON", "err_6010", "ERROR", tagICONTYPE.SHITEM_ERROR, tagBUTTON.Accept);
                 dlg.ShowDialog(Owner);
                 return false;
             }
@@ -586,8 +580,7 @@ namespace Egis.eDataSecurity.Plugin
             // eDStbmngr is already running.
             if (ApFinder.CheckEDSAllApRunning(Owner.Handle, ApFinder.CheckEnum.All) || ApFinder.IsRunning(ApFinder.AP.TBMNGR))
             {
-                Dialog dlg = null;
-                dlg = new MessageForm(null, "lbWarnTitle", "COMMON", "err_6010", "ERROR", tagICONTYPE.SHITEM_ERROR, tagBUTTON.Accept);
+                Dialog dlg = new MessageForm(null, "lbWarnTitle", "COMMON", "err_6010", "ERROR", tagICONTYPE.SHITEM_ERROR, tagBUTTON.Accept);
                 dlg.ShowDialog(Owner);
                 return false;
             }
@@ -754,7 +747,6 @@ namespace Egis.eDataSecurity.Plugin
         /// <returns></returns>
         private bool WritePSDConfig(string _Show,string _AutoCloseTime,string _Capacity,string _PSDPath, string _TempPSDPath, string _Action)
         {
-            bool Result = false;
             string FilePath;
             string MainKeyName;
             IniFile PSDConfig;
@@ -783,16 +775,15 @@ namespace Egis.eDataSecurity.Plugin
                 PSDConfig.WriteValue(MainKeyName, "PSDPath", _PSDPath);
                 PSDConfig.WriteValue(MainKeyName, "TempPSDPath", _TempPSDPath);
                 PSDConfig.WriteValue(MainKeyName, "Action", _Action);
-                Result = true;
+                return true;
             }
             catch (Exception ex)
             {
                 // Any failure while converting, deleting or writing shows error 10014 with no
                 // owner window and returns false.
                 PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.GenerateConfigINI);
-                Result = false;
+                return false;
             }
-            return Result;
         }
         #endregion
 

@@ -47,7 +47,7 @@ namespace Egis.eDataSecurity.Plugin
                 }
                 // Offset 1283 from WM_USER asks for the window to be shown, and 1284 in
                 // CloseETFWindow asks for it to be closed. The plugin ID goes in wParam.
-                PostMessageToETF(WM_USER + 1283, eDSPluginID);
+                PostMessageToETF(eDSMsg.ETFOpenID, eDSPluginID);
             }
             catch
             {
@@ -59,13 +59,13 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         public static void ShowETFWindow()
         {
-            PostMessageToETF(WM_USER + 1283, eDSPluginID);
+            PostMessageToETF(eDSMsg.ETFOpenID, eDSPluginID);
         }
         public static void CloseETFWindow()
         {
             try
             {
-                PostMessageToETF(WM_USER + 1284, eDSPluginID);
+                PostMessageToETF(eDSMsg.ETFCloseID, eDSPluginID);
             }
             catch { }
         }

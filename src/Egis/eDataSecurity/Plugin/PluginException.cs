@@ -270,7 +270,7 @@ namespace Egis.eDataSecurity.Plugin
         private static EDS.Windows.Forms.tagMESSAGE ShowAlririoStyleError(string Text, string ButtonText)
         {
             // create an Alririo Dialog
-            var evr = new EDS.Windows.Forms.MessageForm(
+            var dialog = new EDS.Windows.Forms.MessageForm(
                 null, // owner
                 null, // hint
                 null, // title
@@ -280,28 +280,28 @@ namespace Egis.eDataSecurity.Plugin
                 EDS.Windows.Forms.tagBUTTON.BUTTON_OKCANCEL,
                 false); // help button
             // Kept above other windows because the dialog has no owner.
-            evr.TopMost = true;
-            evr.SetTitleString("");
+            dialog.TopMost = true;
+            dialog.SetTitleString("");
             // Cleared first and set again below after the ICONTYPE_INFO setup.
-            evr.SetDescriptionString("");
+            dialog.SetDescriptionString("");
 
             // reset description string - after call ICONTYPE_INFO
-            evr.SetDescriptionString(Text);
+            dialog.SetDescriptionString(Text);
 
             // disable help button
-            evr.SetHelpButtonVisible(false);
+            dialog.SetHelpButtonVisible(false);
 
             // setting button text
-            evr.SetButtonText(1, "OK");
+            dialog.SetButtonText(1, "OK");
             // The button is set to "OK" first and then replaced with the localized caption.
-            evr.SetButtonText(1, ButtonText);
+            dialog.SetButtonText(1, ButtonText);
 
             // show message dialog
-            evr.ShowDialog();
+            dialog.ShowDialog();
 
             // return dialog result
-            EDS.Windows.Forms.tagMESSAGE message = evr.getMESSAGE();
-            evr.Dispose();
+            EDS.Windows.Forms.tagMESSAGE message = dialog.getMESSAGE();
+            dialog.Dispose();
             return message;
         }
 

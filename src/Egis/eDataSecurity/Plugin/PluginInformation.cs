@@ -121,29 +121,29 @@ namespace Egis.eDataSecurity.Plugin
         {
             try
             {
-                String txt = "";
+                String tooltip = "";
 
                 if (SysEnv.IsFirstRun())
                 {
-                    txt =  IniFile.get_INIValue("eDSmanager", "lbPSDNotInitiated");
+                    tooltip =  IniFile.get_INIValue("eDSmanager", "lbPSDNotInitiated");
                 }
                 else if (!SysEnv.IsPSDFilePathExist())
                 {
-                    txt = IniFile.get_INIValue("eDSmanager", "lbNOPSD");
+                    tooltip = IniFile.get_INIValue("eDSmanager", "lbNOPSD");
                 }
                 else
                 {
                     PersonalSecureDisk psd = PersonalSecureDisk.Instance;
                     if (psd.Open)
                     {
-                        txt = IniFile.get_INIValue("eDSmanager", "lbEnablePSD"); //"Enable PSD"
+                        tooltip = IniFile.get_INIValue("eDSmanager", "lbEnablePSD"); //"Enable PSD"
                     }
                     else
                     {
-                        txt = IniFile.get_INIValue("eDSmanager", "lbDisablePSD"); //"Disable PSD"
+                        tooltip = IniFile.get_INIValue("eDSmanager", "lbDisablePSD"); //"Disable PSD"
                     }
                 }
-                return txt;
+                return tooltip;
             }
             catch
             {

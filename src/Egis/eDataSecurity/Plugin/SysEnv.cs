@@ -498,10 +498,10 @@ namespace Egis.eDataSecurity.Plugin
         /// e.g. "C:\eDS" becomes "C:\eDS\". An empty value stays empty, and a failed read also
         /// returns "".
         /// </summary>
-        private static string GetInstalledDir(HT_ITEM_NAME Type)
+        private static string GetInstalledDir(HT_ITEM_NAME itemName)
         {
             var BaseDir = "";
-            var result = GetSetting(Type, ref BaseDir);
+            var result = GetSetting(itemName, ref BaseDir);
             if (result == HT_Success)
             {
                 if (BaseDir.Length >= 1 && !BaseDir.EndsWith("\\"))
@@ -613,10 +613,10 @@ namespace Egis.eDataSecurity.Plugin
 
             // SystemPath is joined directly, so it needs a trailing backslash, as GetInstalledDir
             // provides.
-            var ApName = SystemPath + ApFileName;
+            var apPath = SystemPath + ApFileName;
 
             // check the file is exists or not
-            if (!File.Exists(ApName))
+            if (!File.Exists(apPath))
             {
                 PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.REBOOT_AND_REINATALL,
                     (uint)PluginException.ErrType.FileNotExists); // AP整合安裝有誤
@@ -628,7 +628,7 @@ namespace Egis.eDataSecurity.Plugin
             {
                 var AppRun = new Process();
                 AppRun.StartInfo.Arguments = Arguments;
-                AppRun.StartInfo.FileName = ApName;
+                AppRun.StartInfo.FileName = apPath;
 
                 // Start returns false when no new process is started; this is reported the same
                 // way as a thrown start error.
@@ -752,12 +752,11 @@ namespace Egis.eDataSecurity.Plugin
         {
             try
             {
-                var helpPath = "";
                 var HelpDir = GetBaseDir();
                 var sysLang = GetSysDefLang();
                 // E.g. language "FR" gives "<base>\help\eDataSecurity_FR.chm", with the English
                 // file as the fallback.
-                helpPath = HelpDir + "help\\eDataSecurity_" + sysLang + ".chm";
+                var helpPath = HelpDir + "help\\eDataSecurity_" + sysLang + ".chm";
                 //if the specific licalization CHM file doesn't exist, try EnUs version
                 if (!File.Exists(helpPath))
                 {

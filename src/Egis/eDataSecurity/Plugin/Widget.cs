@@ -60,11 +60,11 @@ namespace Egis.eDataSecurity.Plugin
 
             PSD = PersonalSecureDisk.Instance;
             _ItemArray = new ItemInTransDropDownFormArray();
-            foreach (string str in PSD.AutoCloseTimeList)
+            foreach (string autoCloseTime in PSD.AutoCloseTimeList)
             {
-                ItemInTransDropDownForm ItemTemp = new ItemInTransDropDownForm(str);
-                ItemTemp.m_clrForeColor = Color.White;
-                _ItemArray.Add(ItemTemp);
+                ItemInTransDropDownForm item = new ItemInTransDropDownForm(autoCloseTime);
+                item.m_clrForeColor = Color.White;
+                _ItemArray.Add(item);
             }
             IniFile.LoadFormUI(this);
             #endregion
@@ -174,8 +174,8 @@ namespace Egis.eDataSecurity.Plugin
             }
             this.cntlPSDStatus.Visible = false;
 
-            this.picPSD.Image = (Status ? ((Bitmap)EDS.Windows.Forms.Properties.Resources.WidgetPSDStatus_CheckedNormalImage)
-                                : ((Bitmap)EDS.Windows.Forms.Properties.Resources.WidgetPSDStatus_NormalImage));
+            this.picPSD.Image = (Status ? EDS.Windows.Forms.Properties.Resources.WidgetPSDStatus_CheckedNormalImage
+                                : EDS.Windows.Forms.Properties.Resources.WidgetPSDStatus_NormalImage);
             this.picPSD.Visible = true;
             this.lbPSDStatus.Left = this.picPSD.Right + 2;
             this.lbPSDStatus.Top = this.picPSD.Top + 2;
@@ -210,9 +210,9 @@ namespace Egis.eDataSecurity.Plugin
             lock (LockObj)
             {
                 this._ItemContain = new TransDropDownForm();
-                Point p = new Point(wbAutoLockPeriod.Left, wbAutoLockPeriod.Bottom + 2);
-                p = this.PointToScreen(p);
-                this._ItemContain.Show(this, _ItemArray, p, wbAutoLockPeriod.Width, 1);
+                Point dropDownLocation = new Point(wbAutoLockPeriod.Left, wbAutoLockPeriod.Bottom + 2);
+                dropDownLocation = this.PointToScreen(dropDownLocation);
+                this._ItemContain.Show(this, _ItemArray, dropDownLocation, wbAutoLockPeriod.Width, 1);
                 this._ItemContain.SelectedIndexChanged += new EventHandler(ItemContain_SelectedIndexChanged);
             }
         }
