@@ -46,15 +46,15 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     throw new NullReferenceException();
                 }
 
-                object valueName = subKey.GetValue("AppearanceChange");
+                object rawValue = subKey.GetValue("AppearanceChange");
                 subKey.Close();
-                if (valueName == null)
+                if (rawValue == null)
                 {
                     throw new NullReferenceException();
                 }
 
                 // Convert.ToInt32 throws on a non-numeric string, which also ends in the default.
-                int value = Convert.ToInt32(valueName);
+                int value = Convert.ToInt32(rawValue);
                 // 0 selects TravelMate and 1 selects Aspire; any other number gives the default.
                 switch (value)
                 {

@@ -16,7 +16,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// Carries the last visited control out of a nested panel walk so the parent resumes tab
         /// order after that panel.
         /// </summary>
-        private static volatile Control m_TempCtl;
+        private static volatile Control m_LastVisitedCtl;
         private string _Path = string.Empty;
 
         public IniFile()
@@ -77,8 +77,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             int ValueLength = 0xc00;
             StringBuilder builder = new StringBuilder(ValueLength);
             HT_ReadLangINIFileWS(Section, Key, ValueLength, builder);
-            string str1= Convert.ToString(builder);
-            if (str1 == "")
+            string value= Convert.ToString(builder);
+            if (value == "")
             {
                 StringBuilder builder2 = new StringBuilder(ValueLength);
                 HT_ReadLangINIFileEXWS(0, Section, Key, ValueLength, builder2);
@@ -89,9 +89,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     return false;
                 }
 
-                str1 = builder2.ToString();
+                value = builder2.ToString();
             }
-            RetValue = str1;
+            RetValue = value;
             return true;
         }
 
@@ -140,10 +140,10 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             for (int i = 0; i < _ctl.Controls.Count; i++)
             {
                 nextControl = _ctl.GetNextControl(nextControl, true);
-                string str = nextControl.GetType().ToString();
+                string typeName = nextControl.GetType().ToString();
                 // The type is matched by exact name; other containers are walked after the
                 // caption check below.
-                if (str == "System.Windows.Forms.Panel")
+                if (typeName == "System.Windows.Forms.Panel")
                 {
                     if (RecursionLanguage(nextControl, ref INIReadFailed) == false)
                     {                                                
@@ -151,12 +151,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     }
                     // Resumes after the nested panel's last control so its children are not
                     // visited again at this level.
-                    nextControl = m_TempCtl;
+                    nextControl = m_LastVisitedCtl;
                 }
-                else if (((((((((((str == "Alririo.Empowering.Windows.Forms.Button") || (str == "Alririo.Empowering.Windows.Forms.Label"))
-                    || (str == "Alririo.Empowering.Windows.Forms.RadioButton")) || (str == "System.Windows.Forms.ColumnHeader"))
-                    || (str == "System.Windows.Forms.Button")) || (str == "System.Windows.Forms.Label"))
-                    || (str == "System.Windows.Forms.RadioButton"))||(str=="System.Windows.Forms.LinkLabel"))||(str == "System.Windows.Forms.CheckBox")) || str.StartsWith("Alririo.Empowering.eDataSecurity.Plugin") || str.StartsWith("EDS.Windows.Forms.")))
+                else if (((((((((((typeName == "Alririo.Empowering.Windows.Forms.Button") || (typeName == "Alririo.Empowering.Windows.Forms.Label"))
+                    || (typeName == "Alririo.Empowering.Windows.Forms.RadioButton")) || (typeName == "System.Windows.Forms.ColumnHeader"))
+                    || (typeName == "System.Windows.Forms.Button")) || (typeName == "System.Windows.Forms.Label"))
+                    || (typeName == "System.Windows.Forms.RadioButton"))||(typeName=="System.Windows.Forms.LinkLabel"))||(typeName == "System.Windows.Forms.CheckBox")) || typeName.StartsWith("Alririo.Empowering.eDataSecurity.Plugin") || typeName.StartsWith("EDS.Windows.Forms.")))
                 {
                     // Controls named with the cntl prefix keep their designer text.
                     if (nextControl.Name.StartsWith("cntl") == false)
@@ -175,14 +175,14 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 }
                 // Any other container is walked the same way, so its children do not use up this
                 // level's count.
-                if (str != "System.Windows.Forms.Panel" && nextControl.Controls.Count > 0)
+                if (typeName != "System.Windows.Forms.Panel" && nextControl.Controls.Count > 0)
                 {
                     if (RecursionLanguage(nextControl, ref INIReadFailed) == false)
                         return false;
-                    nextControl = m_TempCtl;
+                    nextControl = m_LastVisitedCtl;
                 }
             }
-            m_TempCtl = nextControl;
+            m_LastVisitedCtl = nextControl;
             return true;
         }
     }

@@ -650,8 +650,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 				else
 				{
 					this.selectedIndex = senderTransDropForm.SelectedIndex;
-					ItemInTransDropDownForm itemSelected_temp = this.lstAutoLockPeriod[this.selectedIndex] as ItemInTransDropDownForm;
-					if(itemSelected_temp == null)
+					ItemInTransDropDownForm selectedItem = this.lstAutoLockPeriod[this.selectedIndex] as ItemInTransDropDownForm;
+					if(selectedItem == null)
 					{
 						itemSelcted = null;
 						this.btnAutoLockPeriod.Text="";
@@ -659,8 +659,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 					}
 					else
 					{
-						this.itemSelcted = itemSelected_temp;
-						this.btnAutoLockPeriod.Text = itemSelected_temp.m_strItem.ToString();
+						this.itemSelcted = selectedItem;
+						this.btnAutoLockPeriod.Text = selectedItem.m_strItem.ToString();
 						try
 						{
 							if(this.btnAutoLockPeriod.Text == "Never")
@@ -705,9 +705,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 				ItemInTransDropDownForm newItem=new ItemInTransDropDownForm(this.iAvailableAutoLock[i].ToString());
                 lstAutoLockPeriod.Add(newItem);
 			}
-			Point tmpPoint = new Point(this.btnAutoLockPeriod.Left, this.btnAutoLockPeriod.Bottom + 2);
-			tmpPoint = this.PointToScreen(tmpPoint);
-			frm.Show(this, lstAutoLockPeriod, tmpPoint, this.btnAutoLockPeriod.Width, 1);
+			Point dropDownLocation = new Point(this.btnAutoLockPeriod.Left, this.btnAutoLockPeriod.Bottom + 2);
+			dropDownLocation = this.PointToScreen(dropDownLocation);
+			frm.Show(this, lstAutoLockPeriod, dropDownLocation, this.btnAutoLockPeriod.Width, 1);
 			frm.Activate();
 			frm.SelectedIndexChanged += new EventHandler(this.frm_SelectedIndexChanged);
 			

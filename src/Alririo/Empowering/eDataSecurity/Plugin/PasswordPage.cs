@@ -46,20 +46,20 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             this.pictureBox2.Size = new System.Drawing.Size(this.Size.Width - this.pictureBox2.Left - 30, this.pictureBox2.Size.Height);
 
             //Get TimeStamp
-            string Value_1 = "";
-            string Value_2 = "";
-            uint ret = eDataSecurity.GetLSPWLTime(ref Value_1, ref Value_2);
+            string lastAccessTime = "";
+            string lastChangeTime = "";
+            uint ret = eDataSecurity.GetLSPWLTime(ref lastAccessTime, ref lastChangeTime);
             // Only a return of 0 fills the labels. Any other code leaves their text unchanged.
-            if (ret == 0)
+            if (ret == eDataSecurity.HT_Success)
             {
-                this.lbLstAcsSuPswdTime.Text += " " + Value_1;
-                this.lbLstChngSuPswdTime.Text += " " + Value_2;
+                this.lbLstAcsSuPswdTime.Text += " " + lastAccessTime;
+                this.lbLstChngSuPswdTime.Text += " " + lastChangeTime;
             }
             else
             {
-                // Reports the failure using code 0x04 and the returned status. Loading still
+                // Reports the failure as REBOOT_AND_REINATALL with the returned status. Loading still
                 // continues and returns true.
-                PluginException.ShowErrMsg(this.Handle, 0x04, ret);
+                PluginException.ShowErrMsg(this.Handle, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, ret);
             }
 
 

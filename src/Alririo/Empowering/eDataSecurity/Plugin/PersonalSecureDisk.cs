@@ -434,15 +434,15 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         }
 
         public bool ChangePSD(IWin32Window Owner, string _ShowStatus,
-                                string _AutoCloseTime, int _NewCapacity,
-                                string _DiskLetter)
+                                string _NewAutoCloseTime, int _NewCapacity,
+                                string _NewDiskLetter)
         {
             try
             {
                 DriveInfo MyDrive = null;
                 try
                 {
-                    MyDrive = new DriveInfo(_DiskLetter);
+                    MyDrive = new DriveInfo(_NewDiskLetter);
                 }
                 catch 
                 { 
@@ -459,7 +459,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
                     // Size change wins over letter change: if both differ, Action ends as "Size".
                     // If neither differs, Action stays empty.
-                    if (_DiskLetter != this.VMDFLetter)
+                    if (_NewDiskLetter != this.VMDFLetter)
                     {
                         Action = "Letter";
                     }
@@ -470,8 +470,8 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     }
 
                     // The loader is notified only once the request file is written.
-                    if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(),
-                                    GetVMDFPath(this.VMDFLetter, false), GetVMDFPath(_DiskLetter, true), Action))
+                    if (!CreatePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity.ToString(),
+                                    GetVMDFPath(this.VMDFLetter, false), GetVMDFPath(_NewDiskLetter, true), Action))
                         return false;
 
                     PlatformInvoke.Notify_eDSLoader(PlatformInvoke.NotifyAction.ChangePSD, PlatformInvoke.NotifyKind.Post);
@@ -491,12 +491,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
         }
 
-        public bool DeletePSD(IWin32Window Owner, string _ShowStatus, string _AutoCloseTime, string _NewCapacity)
+        public bool DeletePSD(IWin32Window Owner, string _ShowStatus, string _NewAutoCloseTime, string _NewCapacity)
         {
             try
             {
                 // "NULL" marks the absence of a temporary path.
-                if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(this.VMDFLetter, false), "NULL", "Delete"))
+                if (!CreatePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity, GetVMDFPath(this.VMDFLetter, false), "NULL", "Delete"))
                     return false;
 
                 PlatformInvoke.Notify_eDSLoader(PlatformInvoke.NotifyAction.ChangePSD, PlatformInvoke.NotifyKind.Post);
@@ -508,14 +508,14 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
         }
 
-        public bool CreatePSD(IWin32Window Owner, string _ShowStatus, string _AutoCloseTime, string _NewCapacity, string _DiskLetter)
+        public bool CreatePSD(IWin32Window Owner, string _ShowStatus, string _NewAutoCloseTime, string _NewCapacity, string _NewDiskLetter)
         {
             try
             {
                 DriveInfo MyDrive = null;
                 try
                 {
-                    MyDrive = new DriveInfo(_DiskLetter);
+                    MyDrive = new DriveInfo(_NewDiskLetter);
                 }
                 catch 
                 {
@@ -528,7 +528,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 if ((Convert.ToInt32(_NewCapacity)) < (MyDrive.AvailableFreeSpace / 1024 / 1024) - DEFAULT_PSD_TABLE_SIZE)
                 {
                     #region  // Save / Call eDScsp
-                    if (!CreatePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter, false), "NULL", "Create"))
+                    if (!CreatePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity, GetVMDFPath(_NewDiskLetter, false), "NULL", "Create"))
                         return false;
                     #endregion
                 }
@@ -549,12 +549,12 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
             }
         }
 
-        private bool CreatePSDConfig(string _Show, string _AutoCloseTime, string _Capacity, string _PSDPath, string _TempPSDPath, string _Action)
+        private bool CreatePSDConfig(string _Show, string _AutoLock, string _Capacity, string _PSDPath, string _TempPSDPath, string _Action)
         {
             try
             {
                 // Timeout is given in minutes and written in seconds: "5" becomes "300".
-                _AutoCloseTime = (Convert.ToInt32(_AutoCloseTime) * 60).ToString();
+                _AutoLock = (Convert.ToInt32(_AutoLock) * 60).ToString();
                 string path = eDataSecurity.GetInstalledDir() + @"log\eDS_CCPSD.ini";
                 // Any previous request file is removed so no stale keys from an earlier action
                 // remain.
@@ -566,7 +566,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
             
                 file.WriteValue(section, @"IS_Show", _Show);
-                file.WriteValue(section, @"AutoLock", _AutoCloseTime);
+                file.WriteValue(section, @"AutoLock", _AutoLock);
                 file.WriteValue(section, @"Capacity", _Capacity);
                 file.WriteValue(section, @"PSDPath", _PSDPath);
                 file.WriteValue(section, @"TempPSDPath", _TempPSDPath);

@@ -54,7 +54,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         }
 
 
-        public static void Notify_eDSLoader(NotifyAction na, NotifyKind nk)
+        public static void Notify_eDSLoader(NotifyAction action, NotifyKind kind)
         {
             try
             {
@@ -79,16 +79,16 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
 
                     // Send blocks until the loader handles the message; Post returns at once and
                     // only reports failure to queue it.
-                    if (nk == NotifyKind.Send)
+                    if (kind == NotifyKind.Send)
                     {
                         //等待對方接收完畢
-                        SendMessage(hWnd, WM_USER + (int)na, (IntPtr)na, IntPtr.Zero);
+                        SendMessage(hWnd, WM_USER + (int)action, (IntPtr)action, IntPtr.Zero);
                     }
 
-                    if (nk == NotifyKind.Post)
+                    if (kind == NotifyKind.Post)
                     {
                         //傳給對方之後立即返回
-                        if (!PostMessage(hWnd, WM_USER + (int)na, (IntPtr)na, IntPtr.Zero))
+                        if (!PostMessage(hWnd, WM_USER + (int)action, (IntPtr)action, IntPtr.Zero))
                             PluginException.ShowErrMsg(IntPtr.Zero, 0, (uint)PluginException.ErrType.Notify_eDSLoader);
                     }
                 }

@@ -67,7 +67,7 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                 string productVersion = "";
                 string VersionStr = "";
 
-                StringCollection retVal = new StringCollection();
+                StringCollection versionList = new StringCollection();
                 // Fills productVersion by reference; if the setting leaves it empty, the split
                 // below yields one empty element and the assembly version is used instead.
                 eDataSecurity.GetSetting(eDataSecurity.HT_ITEM_NAME.HT_PRODUCT_VERSION, ref productVersion);
@@ -86,9 +86,9 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
                     VersionStr = string.Format("{0},{1}.{2}.{3}", this.AppName, version.Major, version.Minor, version.Build);
                 }
 
-                retVal.Add(VersionStr);
+                versionList.Add(VersionStr);
                 // Version ends up holding exactly one entry, in the form name,major.minor.build.
-                this.Version = retVal;
+                this.Version = versionList;
 
                 this.AppFeatures.Add(AppFeature.OSD);
                 this.AppFeatures.Add(AppFeature.About);

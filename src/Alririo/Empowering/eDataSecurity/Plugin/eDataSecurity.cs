@@ -436,13 +436,13 @@ namespace Alririo.Empowering.eDataSecurity.Plugin
         /// </summary>
         public static string GetInstalledDir()
         {
-            string tempDir = "";
-            uint ret = GetSetting(HT_ITEM_NAME.HT_SYSTEM_DIR, ref tempDir);
+            string installedDir = "";
+            uint ret = GetSetting(HT_ITEM_NAME.HT_SYSTEM_DIR, ref installedDir);
             if (ret == HT_Success)
             {
-                if ((tempDir.Length >= 1) && (!tempDir.EndsWith("\\")))
-                    tempDir = tempDir + '\\';
-                return tempDir;
+                if ((installedDir.Length >= 1) && (!installedDir.EndsWith("\\")))
+                    installedDir = installedDir + '\\';
+                return installedDir;
             }
             else
             {
