@@ -49,7 +49,7 @@ namespace Egis.eDataSecurity.Plugin
                     && ApFinder.IsRunning(ApFinder.AP.FES_BOTH))
                 {
                     if ((ce & CheckEnum.ShowErr) != 0)
-                        PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.OTHER_AP_RUNNING, (uint)PluginException.ErrType.ApCheck);
+                        PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.OTHER_AP_RUNNING, PluginException.ErrType.ApCheck);
                     return true;
                 }
 
@@ -74,7 +74,7 @@ namespace Egis.eDataSecurity.Plugin
 
                 // Message 1 is tied to Handle, while the FES message above uses IntPtr.Zero.
                 if (isRunning && (ce & CheckEnum.ShowErr) != 0)
-                    PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.MANAGER_RUNNING, (uint)PluginException.ErrType.ApCheck);
+                    PluginException.ShowErrMsg(Handle, PluginException.MsgMap.MANAGER_RUNNING, PluginException.ErrType.ApCheck);
 
                 return isRunning;
             }

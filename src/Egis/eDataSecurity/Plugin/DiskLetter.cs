@@ -113,19 +113,19 @@ namespace Egis.eDataSecurity.Plugin
                 ManagementObjectSearcher first = new ManagementObjectSearcher(wmiQuery);
                 ManagementObjectCollection firstCollection = first.Get();
 
-                foreach (ManagementObject m in firstCollection)
+                foreach (ManagementObject diskDrive in firstCollection)
                 {
-                    ManagementObjectSearcher second = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskDrive.DeviceID='" + m["DeviceID"] + "'} WHERE AssocClass = Win32_DiskDriveToDiskPartition");
+                    ManagementObjectSearcher second = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskDrive.DeviceID='" + diskDrive["DeviceID"] + "'} WHERE AssocClass = Win32_DiskDriveToDiskPartition");
                     ManagementObjectCollection secondCollection = second.Get();
-                    foreach (ManagementObject o in secondCollection)
+                    foreach (ManagementObject partition in secondCollection)
                     {
-                        ManagementObjectSearcher third = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + o["DeviceID"] + "'} WHERE AssocClass = Win32_LogicalDiskToPartition");
+                        ManagementObjectSearcher third = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + partition["DeviceID"] + "'} WHERE AssocClass = Win32_LogicalDiskToPartition");
                         ManagementObjectCollection thirdCollection = third.Get();
-                        foreach (ManagementObject p in thirdCollection)
+                        foreach (ManagementObject logicalDisk in thirdCollection)
                         {
                             // Adds a trailing backslash so the caption, such as "E:", becomes
                             // "E:\" and matches DriveInfo.Name.
-                            sc.Add(p["CAPTION"].ToString() + '\\');
+                            sc.Add(logicalDisk["CAPTION"].ToString() + '\\');
                         }
                     }
                 }

@@ -120,7 +120,7 @@ namespace Egis.eDataSecurity.Plugin
         // Verify ap_settingbackup is running
         if( !ApFinder.IsLoaderRunning() )
         {
-          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.LoaderCheck );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, PluginException.MsgMap.REBOOT_AND_REINATALL, PluginException.ErrType.LoaderCheck );
           return false;
         }
 
@@ -147,7 +147,7 @@ namespace Egis.eDataSecurity.Plugin
 
         if( false == SysEnv.IsKeyStoreExist() )
         {
-          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.KeyStoreNotExist );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, PluginException.MsgMap.REBOOT_AND_REINATALL, PluginException.ErrType.KeyStoreNotExist );
           return false;
         }
 
@@ -169,7 +169,7 @@ namespace Egis.eDataSecurity.Plugin
 
         if( !SysEnv.SetEnableFlag( true ) )
         {
-          PluginException.ShowErrMsg( System.IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL, (uint)PluginException.ErrType.EnableFlag );
+          PluginException.ShowErrMsg( System.IntPtr.Zero, PluginException.MsgMap.REBOOT_AND_REINATALL, PluginException.ErrType.EnableFlag );
           return false;
         }
 

@@ -65,7 +65,7 @@ namespace Egis.eDataSecurity.Plugin
                     }
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             { }
             base.WndProc(ref m);
         }

@@ -606,11 +606,11 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         /// <param name="Owner"></param>
         /// <param name="_ShowStatus"></param>
-        /// <param name="_AutoCloseTime"></param>
+        /// <param name="_NewAutoCloseTime"></param>
         /// <param name="_NewCapacity"></param>
-        /// <param name="_DiskLetter"></param>
+        /// <param name="_NewDiskLetter"></param>
         /// <returns></returns>
-        public bool ChangePSD(IWin32Window Owner, string _ShowStatus, string _AutoCloseTime, int _NewCapacity, string _DiskLetter)
+        public bool ChangePSD(IWin32Window Owner, string _ShowStatus, string _NewAutoCloseTime, int _NewCapacity, string _NewDiskLetter)
         {
             try
             {
@@ -619,7 +619,7 @@ namespace Egis.eDataSecurity.Plugin
                 {
                     // DriveInfo rejects names that are not a drive letter or root. That failure is
                     // reported with the same free-space message as a capacity that is too large.
-                    ChooseDriver = new DriveInfo(_DiskLetter);
+                    ChooseDriver = new DriveInfo(_NewDiskLetter);
                 }
                 catch (Exception ex)
                 {
@@ -639,13 +639,13 @@ namespace Egis.eDataSecurity.Plugin
                     // Action names what changed. If both the volume and the capacity differ, the
                     // second assignment wins and Action is "Size"; if neither differs, an empty
                     // Action is written.
-                    if (_DiskLetter != VMDFLetter)
+                    if (_NewDiskLetter != VMDFLetter)
                         Action = "Letter";
                     if (_NewCapacity != TotalSize)
                         Action = "Size";
                     // The current container path is built on VMDFLetter, and the temp path is
                     // placed on the chosen volume.
-                    if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity.ToString(), GetVMDFPath(VMDFLetter,false), GetVMDFPath(_DiskLetter,true), Action))
+                    if (!WritePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity.ToString(), GetVMDFPath(VMDFLetter,false), GetVMDFPath(_NewDiskLetter,true), Action))
                         return false;
                     return PSDAction(Owner);
                 }
@@ -667,16 +667,16 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         /// <param name="Owner"></param>
         /// <param name="_ShowStatus"></param>
-        /// <param name="_AutoCloseTime"></param>
+        /// <param name="_NewAutoCloseTime"></param>
         /// <param name="_NewCapacity"></param>
         /// <returns></returns>
-        public bool DeletePSD(IWin32Window Owner, string _ShowStatus, string _AutoCloseTime, string _NewCapacity)
+        public bool DeletePSD(IWin32Window Owner, string _ShowStatus, string _NewAutoCloseTime, string _NewCapacity)
         {
             try
             {
                 // Only the current container path matters here; the literal "NULL" fills the temp
                 // path key.
-                if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(VMDFLetter,false), "NULL", "Delete"))
+                if (!WritePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity, GetVMDFPath(VMDFLetter,false), "NULL", "Delete"))
                     return false;
                 return PSDAction(Owner);
             }
@@ -691,18 +691,18 @@ namespace Egis.eDataSecurity.Plugin
         /// </summary>
         /// <param name="Owner"></param>
         /// <param name="_ShowStatus"></param>
-        /// <param name="_AutoCloseTime"></param>
+        /// <param name="_NewAutoCloseTime"></param>
         /// <param name="_NewCapacity"></param>
-        /// <param name="_DiskLetter"></param>
+        /// <param name="_NewDiskLetter"></param>
         /// <returns></returns>
-        public bool CreatePSD(IWin32Window Owner, string _ShowStatus, string _AutoCloseTime, string _NewCapacity, string _DiskLetter)
+        public bool CreatePSD(IWin32Window Owner, string _ShowStatus, string _NewAutoCloseTime, string _NewCapacity, string _NewDiskLetter)
         {
             try
             {
                 DriveInfo ChooseDriver = null;
                 try
                 {
-                    ChooseDriver = new DriveInfo(_DiskLetter);
+                    ChooseDriver = new DriveInfo(_NewDiskLetter);
                 }
                 catch (Exception ex)
                 {
@@ -724,7 +724,7 @@ namespace Egis.eDataSecurity.Plugin
                 }
                 // The container path is built on the chosen volume, because no container exists
                 // yet.
-                if (!WritePSDConfig(_ShowStatus, _AutoCloseTime, _NewCapacity, GetVMDFPath(_DiskLetter,false), "NULL", "Create"))
+                if (!WritePSDConfig(_ShowStatus, _NewAutoCloseTime, _NewCapacity, GetVMDFPath(_NewDiskLetter,false), "NULL", "Create"))
                     return false;
                 return PSDAction(Owner);
             }
@@ -739,13 +739,13 @@ namespace Egis.eDataSecurity.Plugin
         /// Write all setting to ini file for eDS_CCPSD.exe
         /// </summary>
         /// <param name="_Show"></param>
-        /// <param name="_AutoCloseTime"></param>
+        /// <param name="_AutoLock"></param>
         /// <param name="_Capacity"></param>
         /// <param name="_PSDPath"></param>
         /// <param name="_TempPSDPath"></param>
         /// <param name="_Action"></param>
         /// <returns></returns>
-        private bool WritePSDConfig(string _Show,string _AutoCloseTime,string _Capacity,string _PSDPath, string _TempPSDPath, string _Action)
+        private bool WritePSDConfig(string _Show,string _AutoLock,string _Capacity,string _PSDPath, string _TempPSDPath, string _Action)
         {
             string FilePath;
             string MainKeyName;
@@ -755,7 +755,7 @@ namespace Egis.eDataSecurity.Plugin
                 // The ini stores the timeout in seconds, so "5" becomes "300". Non-numeric input
                 // throws here, before the old file is touched, and ends in the error message
                 // below.
-                _AutoCloseTime = (Convert.ToInt32(_AutoCloseTime) * 60).ToString();
+                _AutoLock = (Convert.ToInt32(_AutoLock) * 60).ToString();
 
                 FilePath = SysEnv.GetBaseDir() + "log\\" + "eDS_CCPSD.ini";
                 // Deleting the file first ensures that no key from an earlier action carries over
@@ -770,7 +770,7 @@ namespace Egis.eDataSecurity.Plugin
                 MainKeyName = "config";
 
                 PSDConfig.WriteValue(MainKeyName, "IS_Show", _Show);
-                PSDConfig.WriteValue(MainKeyName, "AutoLock", _AutoCloseTime);
+                PSDConfig.WriteValue(MainKeyName, "AutoLock", _AutoLock);
                 PSDConfig.WriteValue(MainKeyName, "Capacity", _Capacity);
                 PSDConfig.WriteValue(MainKeyName, "PSDPath", _PSDPath);
                 PSDConfig.WriteValue(MainKeyName, "TempPSDPath", _TempPSDPath);

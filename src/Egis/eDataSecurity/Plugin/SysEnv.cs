@@ -618,8 +618,8 @@ namespace Egis.eDataSecurity.Plugin
             // check the file is exists or not
             if (!File.Exists(apPath))
             {
-                PluginException.ShowErrMsg(Handle, (int)PluginException.MsgMap.REBOOT_AND_REINATALL,
-                    (uint)PluginException.ErrType.FileNotExists); // AP整合安裝有誤
+                PluginException.ShowErrMsg(Handle, PluginException.MsgMap.REBOOT_AND_REINATALL,
+                    PluginException.ErrType.FileNotExists); // AP整合安裝有誤
                 return false;
             }
 
@@ -803,14 +803,14 @@ namespace Egis.eDataSecurity.Plugin
                 }
                 else
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL,
-                        (uint)PluginException.ErrType.FirstSetup); // AP整合安裝有誤
+                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.REBOOT_AND_REINATALL,
+                        PluginException.ErrType.FirstSetup); // AP整合安裝有誤
                 }
             }
             catch
             {
-                PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REBOOT_AND_REINATALL,
-                    (uint)PluginException.ErrType.FirstSetup); // AP整合安裝有誤
+                PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.REBOOT_AND_REINATALL,
+                    PluginException.ErrType.FirstSetup); // AP整合安裝有誤
             }
         }
 

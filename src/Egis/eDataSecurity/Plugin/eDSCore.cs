@@ -66,13 +66,13 @@ namespace Egis.eDataSecurity.Plugin
                 // setup before monitoring starts.
                 if (!SysEnv.IsFirstRun() && !SysEnv.IsKeyStoreExist())
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.REINATALL, (uint)PluginException.ErrType.eDSPlugin_ctor);
+                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.REINATALL, PluginException.ErrType.eDSPlugin_ctor);
                     return false;
                 }
 
                 if (PSD == null)
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.RESTART, (uint)PluginException.ErrType.eDSPlugin_ctor);
+                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.RESTART, PluginException.ErrType.eDSPlugin_ctor);
                     return false;
                 }
 
@@ -80,7 +80,7 @@ namespace Egis.eDataSecurity.Plugin
                 // new delegate for the same method to stop it.
                 if (false == PSD.StartMonitor(new EventHandler(PSDChanged)))
                 {
-                    PluginException.ShowErrMsg(IntPtr.Zero, (int)PluginException.MsgMap.RESTART, (uint)PluginException.ErrType.eDSPlugin_ctor);
+                    PluginException.ShowErrMsg(IntPtr.Zero, PluginException.MsgMap.RESTART, PluginException.ErrType.eDSPlugin_ctor);
                     return false;
                 }
 

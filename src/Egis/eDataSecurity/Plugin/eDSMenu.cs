@@ -30,12 +30,12 @@ namespace Egis.eDataSecurity.Plugin
             Graphics gr = this.CreateGraphics();
             if (gr.DpiX > 96)
             {
-                const double k1 = 0.417;
+                const double HeightPerDpi = 0.417;
                 // The form is taller by about 0.417 pixels per DPI above 96. At 120 DPI, 0.417 *
                 // 24 rounds to 10; at 144 DPI, 0.417 * 48 rounds to 20. The four lower controls
                 // move down by the same amount, so the gap above them grows and their spacing
                 // stays the same.
-                int iDelta = (int)Math.Round(k1 * (gr.DpiX - 96), 0);
+                int iDelta = (int)Math.Round(HeightPerDpi * (gr.DpiX - 96), 0);
                 this.Height += iDelta;
 
                 PSDStatus.Top += iDelta;
@@ -271,7 +271,7 @@ namespace Egis.eDataSecurity.Plugin
                     // When a management app is running, the change is refused and the view is
                     // refreshed, so the combo box shows the stored time again instead of the
                     // rejected choice.
-                    PluginException.ShowErrMsg(this.Handle, (int)PluginException.MsgMap.MANAGER_RUNNING, (uint)PluginException.ErrType.ApCheck);
+                    PluginException.ShowErrMsg(this.Handle, PluginException.MsgMap.MANAGER_RUNNING, PluginException.ErrType.ApCheck);
                     UpdataStatus(PSD.Open, PSD.AutoCloseTime);
                 }
             }
