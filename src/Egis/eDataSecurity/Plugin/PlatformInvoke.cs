@@ -9,7 +9,6 @@ namespace Egis.eDataSecurity.Plugin
     public sealed class PlatformInvoke
     {
         #region Private Features
-        static int WM_USER = 0x0400;
         static string eDSWindowsName = "Alririo eDataSecurity Management";
         public static string MsgWinTitle = "Egis.eDataSecurity.MsgProcWin";
         static string ALRIRIO_WINDOW_NAME = "Alririo Empowering Technology";
@@ -45,7 +44,7 @@ namespace Egis.eDataSecurity.Plugin
                     SysEnv.Run_eDS_Ap(SysEnv.GetBaseDir(), IntPtr.Zero, "eDSMgr.exe", "");
                     return;
                 }
-                // Offset 1283 from WM_USER asks for the window to be shown, and 1284 in
+                // ETFOpenID (WM_USER + 1283) asks for the window to be shown, and ETFCloseID in
                 // CloseETFWindow asks for it to be closed. The plugin ID goes in wParam.
                 PostMessageToETF(eDSMsg.ETFOpenID, eDSPluginID);
             }
